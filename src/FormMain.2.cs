@@ -1,0 +1,1181 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using System.Collections.Generic;
+
+namespace MusicPlayer
+{
+    public partial class FormMain : Form
+    {
+        private bool appendfiletoplaylist(string fpath)
+        {
+            string furl = Common.putfilecredentials(fpath);
+            WMPLib.IWMPMedia3 media = Common.getfilemedia(furl);
+
+            // The same failure path is taken when the file cannot be read at all and when it is
+            // neither audio nor video.
+            if (media == null ||
+                (Common.mediatype(media) != "audio" && Common.mediatype(media) != "video"))
+            {
+                Common.addtomessages("Problem with file " + fpath + "!");
+                tabControlInfo.SelectedTab = tabPageActivities;
+                // Let the Activities tab repaint before the caller tries the next file.
+                Application.DoEvents();
+                return false;
+            }
+
+            axWindowsMediaPlayer1.currentPlaylist.appendItem(media);
+            listBoxPlayLog.Items.Add(fpath);
+            displayplaylogcount();
+            return true;
+        }
+
+        private string getnextfile()
+        {
+            // An empty string is the "nothing to play" signal checked by playnextfile and the
+            // play-state handler.
+            if (listBoxPlaylist.Items.Count == 0)
+                return "";
+
+            if (listBoxPlaylist.Items.Count == 1)
+                return listBoxPlaylist.Items[0].ToString();
+
+            int ix = 0;
+
+            if (checkBoxRandomOrder.Checked)
+            {
+                // Keep drawing until the pick differs from the file now playing (filepath); the
+                // list has at least two items here, but if every item matched filepath this would
+                // never end.
+                do
+                {
+                    ix = ra.Next(listBoxPlaylist.Items.Count);
+                }
+                while (listBoxPlaylist.Items[ix].ToString() == filepath);
+            }
+            else
+            {
+                // Sequential order follows the listbox selection, not the playing file; with
+                // nothing selected SelectedIndex is -1, so this starts at 0, and after the last
+                // item it wraps to 0.
+                ix = listBoxPlaylist.SelectedIndex + 1;
+                if (ix == listBoxPlaylist.Items.Count)
+                    ix = 0;
+            }
+
+            return listBoxPlaylist.Items[ix].ToString();
+        }
+
+        public void playnextfile(string newfile)
+        {
+            if (newfile == "")
+                newfile = getnextfile();
+
+            if (newfile == "")
+                return;
+
+            // If the chosen file cannot be loaded, up to five more files are tried; in random
+            // order each try can land on a different file.
+            if (!appendfiletoplaylist(newfile))
+            {
+                int ix = 0;
+                for (; ix < 5; ix++)
+                {
+                    newfile = getnextfile();
+                    if (newfile == "")
+                        return;
+
+                    if (appendfiletoplaylist(newfile))
+                        break;
+                }
+
+                // The loop only reaches 5 when every try failed; a break leaves ix below 5.
+                if (ix == 5)
+                {
+                    Common.showerror("There were problems with the files in the playlist!");
+                    return;
+                }
+            }
+
+            // appendfiletoplaylist always adds at the end, so the last item of the player's
+            // playlist is the file just appended.
+            axWindowsMediaPlayer1.Ctlcontrols.playItem(
+                axWindowsMediaPlayer1.currentPlaylist[axWindowsMediaPlayer1.currentPlaylist.count - 1]);
+        }
+
+        private void buttonPlayNext_Click(object sender, EventArgs e)
+        {
+            playnextfile("");
+        }
+
+        /// <summary>
+        /// Hides the main form while the image form is shown modally, then shows it again and
+        /// rereads the options.
+        /// </summary>
+        private void showimagemode()
+        {
+            putimageinpicturebox(picture, formim.pictureBoxImage);
+            this.Hide();
+            formim.ShowDialog();
+            base.Show();
+            getoptions(true);
+        }
+
+        private void buttonImageMode_Click(object sender, EventArgs e)
+        {
+            showimagemode();
+        }
+
+        /// <summary>
+        /// The timer fires only once; the cover art is redrawn only if its form is open.
+        /// </summary>
+        private void timerTextOverlay_Tick(object sender, EventArgs e)
+        {
+            timerTextOverlay.Stop();
+
+            if (formca.Visible)
+                putcoverart();
+        }
+
+        private void showfullscreen()
+        {
+            WMPLib.IWMPMedia3 media = (WMPLib.IWMPMedia3)axWindowsMediaPlayer1.currentMedia;
+
+            // Only a video that is playing goes full screen; otherwise the cover art form is
+            // shown.
+            if (Common.mediatype(media) == "video" &&
+                axWindowsMediaPlayer1.playState == WMPLib.WMPPlayState.wmppsPlaying)
+            {
+                axWindowsMediaPlayer1.fullScreen = true;
+                return;
+            }
+
+            formca.Show();
+        }
+
+        private void buttonFullScreen_Click(object sender, EventArgs e)
+        {
+            showfullscreen();
+        }
+
+        private void pictureBoxCover_Click(object sender, EventArgs e)
+        {
+            showfullscreen();
+        }
+
+        private void axWindowsMediaPlayer1_PlayStateChange(object sender, AxWMPLib._WMPOCXEvents_PlayStateChangeEvent e)
+        {
+            // Only when the last item of the player's playlist ends is a new file queued, so a
+            // file that ends after going back with Left never triggers an extra append.
+            if (e.newState == (int)WMPLib.WMPPlayState.wmppsMediaEnded &&
+                axWindowsMediaPlayer1.currentMedia.get_isIdentical(
+                    axWindowsMediaPlayer1.currentPlaylist[axWindowsMediaPlayer1.currentPlaylist.count - 1]))
+            {
+                string nextfile = getnextfile();
+                if (nextfile != "")
+                    appendfiletoplaylist(nextfile);
+            }
+
+            if (e.newState == (int)WMPLib.WMPPlayState.wmppsPlaying)
+                getfileinfo();
+        }
+
+        private void axWindowsMediaPlayer1_KeyDownEvent(object sender, AxWMPLib._WMPOCXEvents_KeyDownEvent e)
+        {
+            if (e.nKeyCode == (short)Keys.Left)
+                axWindowsMediaPlayer1.Ctlcontrols.previous();
+
+            if (e.nKeyCode == (short)Keys.Right)
+                axWindowsMediaPlayer1.Ctlcontrols.next();
+
+            if (e.nKeyCode == (short)Keys.Space)
+                playnextfile("");
+        }
+
+        public void displayplaylistcount()
+        {
+            tabPagePlaylist.Text = "Playlist (" + listBoxPlaylist.Items.Count + ")";
+        }
+
+        private void addtoplaylist(string[] mfiles)
+        {
+            addtoplaylistat(mfiles, listBoxPlaylist.Items.Count);
+        }
+
+        private void addtoplaylistat(string[] mfiles, int ix)
+        {
+            listBoxPlaylist.BeginUpdate();
+
+            for (int i2 = 0; i2 < mfiles.Length; i2++)
+                listBoxPlaylist.Items.Insert(ix + i2, mfiles[i2]);
+
+            listBoxPlaylist.EndUpdate();
+            displayplaylistcount();
+        }
+
+        private string[] getselectedfilesfromlistbox(ListBox lb)
+        {
+            List<string> lfi = new List<string>();
+
+            for (int ix = 0; ix < lb.SelectedItems.Count; ix++)
+                lfi.Add(lb.SelectedItems[ix].ToString());
+
+            return lfi.ToArray();
+        }
+
+        public string[] getselectedfilesfromplaylist()
+        {
+            return getselectedfilesfromlistbox(listBoxPlaylist);
+        }
+
+        private void pasteplaylistfiles(string[] mfiles)
+        {
+            int ix = listBoxPlaylist.Items.Count;
+
+            // Pasted files go right after the last selected item, otherwise at the end.
+            if (listBoxPlaylist.SelectedIndices.Count > 0)
+                ix = listBoxPlaylist.SelectedIndices[listBoxPlaylist.SelectedIndices.Count - 1] + 1;
+
+            addtoplaylistat(mfiles, ix);
+        }
+
+        private void deleteselectedplaylistfiles()
+        {
+            if (listBoxPlaylist.SelectedIndices.Count == 0)
+                return;
+
+            listBoxPlaylist.BeginUpdate();
+
+            int ix = 0;
+            // Remove in place and only advance when nothing was removed; removing shifts later
+            // items down, so the same index is tested again.
+            while (ix < listBoxPlaylist.Items.Count)
+            {
+                // SelectedIndices follows the removals, so its indexes always refer to the current
+                // positions of the still-selected items.
+                if (listBoxPlaylist.SelectedIndices.Contains(ix))
+                    listBoxPlaylist.Items.RemoveAt(ix);
+                else
+                    ix++;
+            }
+
+            listBoxPlaylist.EndUpdate();
+            displayplaylistcount();
+        }
+
+        private void selectallinlistbox(ListBox lb, bool flselect)
+        {
+            lb.BeginUpdate();
+
+            for (int ix = 0; ix < lb.Items.Count; ix++)
+                lb.SetSelected(ix, flselect);
+
+            lb.EndUpdate();
+        }
+
+        private void selectallinplaylist(bool flselect)
+        {
+            selectallinlistbox(listBoxPlaylist, flselect);
+        }
+
+        private void positionitemincenter(ListBox lb, int n)
+        {
+            // Scroll so item n sits about mid-view; Height over ItemHeight is the number of
+            // visible rows, so the first row shown is n minus half of that, at least 0.
+            n -= lb.Height / lb.ItemHeight / 2;
+            if (n < 0)
+                n = 0;
+
+            lb.TopIndex = n;
+        }
+
+        private void positionitemincenter(ListView lv, int n)
+        {
+            // The row height is taken from item n, so n must be a valid index into the list view.
+            n -= lv.ClientRectangle.Height / lv.Items[n].Bounds.Height / 2;
+            if (n < 0)
+                n = 0;
+
+            lv.TopItem = lv.Items[n];
+        }
+
+        private void findinfiles()
+        {
+            string sfind = toolStripPlaylistTextBoxFind.Text.ToLower();
+            if (sfind == "")
+                return;
+
+            // The search starts after the first selected item, or at the top when nothing is
+            // selected, and does not wrap past the end.
+            int start = -1;
+
+            if (listBoxPlaylist.SelectedIndices.Count > 0)
+            {
+                start = listBoxPlaylist.SelectedIndices[0];
+                listBoxPlaylist.ClearSelected();
+            }
+
+            for (int ix = start + 1; ix < listBoxPlaylist.Items.Count; ix++)
+            {
+                if (listBoxPlaylist.Items[ix].ToString().ToLower().IndexOf(sfind) != -1)
+                {
+                    listBoxPlaylist.SelectedIndex = ix;
+                    positionitemincenter(listBoxPlaylist, ix);
+                    return;
+                }
+            }
+        }
+
+        private void toolStripPlaylistButtonGoToFirst_Click(object sender, EventArgs e)
+        {
+            if (listBoxPlaylist.Items.Count == 0)
+                return;
+
+            listBoxPlaylist.ClearSelected();
+            listBoxPlaylist.SelectedIndex = 0;
+        }
+
+        private void toolStripPlaylistButtonFind_Click(object sender, EventArgs e)
+        {
+            findinfiles();
+        }
+
+        private void toolStripPlaylistTextBoxFind_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '\r')
+                findinfiles();
+        }
+
+        private void listBoxPlaylist_DoubleClick(object sender, EventArgs e)
+        {
+            int ix = listBoxPlaylist.SelectedIndex;
+            if (ix == -1)
+                return;
+
+            playnextfile(listBoxPlaylist.Items[ix].ToString());
+        }
+
+        /// <summary>
+        /// Returns the deepest common folder of two paths, compared case-insensitively, or "" when
+        /// they share none. Example: C:\Music\A and C:\Music\B give C:\Music; C:\Music and
+        /// C:\Music\A give C:\Music.
+        /// </summary>
+        private string gethighestfolder(string fo1, string fo2)
+        {
+            if (fo1 == "" || fo2 == "")
+                return "";
+
+            int ix = 0;
+            while (ix < fo1.Length && ix < fo2.Length &&
+                   char.ToLower(fo1[ix]) == char.ToLower(fo2[ix]))
+                ix++;
+
+            if (ix == 0)
+                return "";
+
+            if (ix == fo1.Length && ix == fo2.Length)
+                return fo1;
+
+            // One path is a whole-folder prefix of the other only when the next character of the
+            // longer one is a backslash; C:\Mus against C:\Music falls through.
+            if (ix == fo1.Length && ix < fo2.Length && fo2[ix] == '\\')
+                return fo1;
+
+            if (ix == fo2.Length && ix < fo1.Length && fo1[ix] == '\\')
+                return fo2;
+
+            // The shared text can end inside a folder name (C:\Music\Ab and C:\Music\Ac share
+            // C:\Music\A), so cut back to the last backslash.
+            fo1 = fo1.Substring(0, ix);
+            ix = fo1.LastIndexOf('\\');
+            if (ix == -1)
+                return "";
+
+            // For two folders on the same drive this can return just the drive, such as C:, which
+            // combinefolders then turns into C:\.
+            return fo1.Substring(0, ix);
+        }
+
+        /// <summary>
+        /// Merges folders that share a common ancestor into that ancestor, so files from C:\Music\A
+        /// and C:\Music\B are added as one folder C:\Music.
+        /// </summary>
+        private string[] combinefolders(string[] mfo)
+        {
+            List<string> lfo = new List<string>();
+
+            for (int ix = 0; ix < mfo.Length; ix++)
+            {
+                string fo = mfo[ix];
+                int i2 = 0;
+
+                // Each folder merges into the first listed folder it has a common ancestor with;
+                // the merged entries are not checked against each other again.
+                for (; i2 < lfo.Count; i2++)
+                {
+                    string highest = gethighestfolder(fo, lfo[i2]);
+                    if (highest != "")
+                    {
+                        lfo[i2] = highest;
+                        break;
+                    }
+                }
+
+                if (i2 == lfo.Count)
+                    lfo.Add(fo);
+            }
+
+            for (int ix = 0; ix < lfo.Count; ix++)
+            {
+                // A bare drive such as C: would mean the drive's current folder, so it is given a
+                // trailing backslash to mean the root.
+                if (lfo[ix].Length == 2 && lfo[ix][1] == ':')
+                    lfo[ix] = lfo[ix] + "\\";
+            }
+
+            return lfo.ToArray();
+        }
+
+        /// <summary>
+        /// Returns each distinct folder of the files once, sorted by the SortedList; the key
+        /// compare is case-sensitive, so folders that differ only in case stay separate.
+        /// </summary>
+        private string[] getfilesfolders(string[] mfiles)
+        {
+            SortedList sl = new SortedList();
+
+            for (int ix = 0; ix < mfiles.Length; ix++)
+            {
+                string fo = Common.getfolder(mfiles[ix]);
+                if (!sl.Contains(fo))
+                    sl.Add(fo, null);
+            }
+
+            string[] mfo = new string[sl.Count];
+
+            for (int ix = 0; ix < sl.Count; ix++)
+                mfo[ix] = sl.GetKey(ix).ToString();
+
+            return mfo;
+        }
+
+        private void addtolibrary(string[] mfiles)
+        {
+            string[] mfo = getfilesfolders(mfiles);
+            mfo = combinefolders(mfo);
+            addfolders(mfo);
+        }
+
+        private void selectallintree(TreeView tv, bool flselect)
+        {
+            for (int ix = 0; ix < tv.Nodes.Count; ix++)
+                tv.Nodes[ix].Checked = flselect;
+        }
+
+        private void addfolders(string[] mfo)
+        {
+            if (backgroundWorkerRefreshFolders.IsBusy)
+            {
+                Common.showerror("A previous library activity is still running!");
+                return;
+            }
+
+            // With no catalog checked or selected, the folders go into the first catalog node.
+            TreeNode tn = treeViewLibrary.Nodes[0];
+
+            for (int ix = 0; ix < treeViewLibrary.Nodes.Count; ix++)
+            {
+                if (treeViewLibrary.Nodes[ix].Checked ||
+                    treeViewLibrary.Nodes[ix] == treeViewLibrary.SelectedNode)
+                {
+                    tn = treeViewLibrary.Nodes[ix];
+                    break;
+                }
+            }
+
+            MusicCatalog mc = (MusicCatalog)tn.Tag;
+
+            if (Common.isfileremote(mc.fpath))
+            {
+                Common.showerror("Catalog " + mc.fpath + " is remote!");
+                return;
+            }
+
+            List<BWobjectRefreshFolders> lbw = new List<BWobjectRefreshFolders>();
+
+            for (int ix = 0; ix < mfo.Length; ix++)
+            {
+                if (mc.findfolder(mfo[ix]) != null)
+                {
+                    Common.addtoerrorlist("Folder " + mfo[ix] +
+                        " already exists in catalog " + mc.fpath + "!");
+                }
+                else
+                {
+                    BWobjectRefreshFolders bw = new BWobjectRefreshFolders();
+                    bw.path = mfo[ix];
+                    bw.parent = null;
+                    bw.catalog = mc;
+                    bw.parentnode = tn;
+                    // An ix of -1 marks a new folder with no existing node to replace;
+                    // refreshnodes passes the node's current position instead.
+                    bw.ix = -1;
+                    lbw.Add(bw);
+                }
+            }
+
+            Common.showerrorlist();
+
+            // A single folder gets its name in the activity and -1 as the count, while several
+            // folders show their number as the count.
+            if (lbw.Count == 1)
+                aRefreshFolders = Common.activities.add("Adding folder " + lbw[0].path,
+                                      -1, true, backgroundWorkerRefreshFolders);
+            else
+                aRefreshFolders = Common.activities.add("Adding folders",
+                                      lbw.Count, true, backgroundWorkerRefreshFolders);
+
+            backgroundWorkerRefreshFolders.RunWorkerAsync(lbw.ToArray());
+            tabControlInfo.SelectedTab = tabPageActivities;
+        }
+
+        private void addfolder()
+        {
+            if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                return;
+
+            string fo = folderBrowserDialog1.SelectedPath;
+            addfolders(new string[] { fo });
+        }
+
+        private void refreshnodes()
+        {
+            if (backgroundWorkerRefreshFolders.IsBusy)
+            {
+                Common.showerror("A previous library activity is still running!");
+                return;
+            }
+
+            List<BWobjectRefreshFolders> lbw = new List<BWobjectRefreshFolders>();
+            List<TreeNode> ltn = gethighestselectednodes(treeViewLibrary);
+
+            for (int ix = 0; ix < ltn.Count; ix++)
+            {
+                TreeNode tn = ltn[ix];
+
+                if (tn.Tag is MusicFolder)
+                {
+                    BWobjectRefreshFolders bw = new BWobjectRefreshFolders();
+                    bw.path = ((MusicFolder)tn.Tag).path;
+
+                    // A folder directly under a catalog has a MusicCatalog as parent tag; nested
+                    // folders take the catalog from their parent folder.
+                    if (tn.Parent.Tag is MusicFolder)
+                    {
+                        bw.parent = (MusicFolder)tn.Parent.Tag;
+                        bw.catalog = bw.parent.catalog;
+                    }
+                    else
+                    {
+                        bw.parent = null;
+                        bw.catalog = (MusicCatalog)tn.Parent.Tag;
+                    }
+
+                    bw.parentnode = tn.Parent;
+                    bw.ix = tn.Parent.Nodes.IndexOf(tn);
+                    lbw.Add(bw);
+                }
+
+                // A checked or selected catalog refreshes each of its top-level folders; every
+                // child node is cast to MusicFolder here.
+                if (tn.Tag is MusicCatalog)
+                {
+                    for (int i2 = 0; i2 < tn.Nodes.Count; i2++)
+                    {
+                        BWobjectRefreshFolders bw = new BWobjectRefreshFolders();
+                        bw.path = ((MusicFolder)tn.Nodes[i2].Tag).path;
+                        bw.parent = null;
+                        bw.catalog = (MusicCatalog)tn.Tag;
+                        bw.parentnode = tn;
+                        bw.ix = i2;
+                        lbw.Add(bw);
+                    }
+                }
+            }
+
+            aRefreshFolders = Common.activities.add("Refreshing catalogs and folders",
+                                  lbw.Count, true, backgroundWorkerRefreshFolders);
+            backgroundWorkerRefreshFolders.RunWorkerAsync(lbw.ToArray());
+            tabControlInfo.SelectedTab = tabPageActivities;
+        }
+
+        private string[] getselectedfilesfromlibrary()
+        {
+            List<string> lfi = new List<string>();
+
+            // Files picked in the list view take priority only when the list view has focus and
+            // holds at least one music file; otherwise the files come from the checked or selected
+            // tree nodes.
+            if (listViewLibrary.SelectedItems.Count > 0 &&
+                treeViewLibrary.SelectedNode != null &&
+                listViewLibrary.Focused)
+            {
+                MusicFolder mfo = (MusicFolder)treeViewLibrary.SelectedNode.Tag;
+
+                for (int ix = 0; ix < listViewLibrary.SelectedItems.Count; ix++)
+                {
+                    if (listViewLibrary.SelectedItems[ix].Group == lvgMusicFiles)
+                        lfi.Add(mfo.getabsolutepath(listViewLibrary.SelectedItems[ix].Text));
+                }
+
+                if (lfi.Count > 0)
+                    return lfi.ToArray();
+            }
+
+            List<TreeNode> ltn = gethighestselectednodes(treeViewLibrary);
+
+            for (int ix = 0; ix < ltn.Count; ix++)
+            {
+                TreeNode tn = ltn[ix];
+
+                if (tn.Tag is MusicFolder)
+                    ((MusicFolder)tn.Tag).getmusicfiles(lfi);
+
+                if (tn.Tag is MusicCatalog)
+                    ((MusicCatalog)tn.Tag).getmusicfiles(lfi);
+            }
+
+            return lfi.ToArray();
+        }
+
+        private List<TreeNode> gethighestselectednodes(TreeView tv)
+        {
+            List<TreeNode> ltn = new List<TreeNode>();
+
+            for (int ix = 0; ix < tv.Nodes.Count; ix++)
+                gethighestselectednodes(tv.Nodes[ix], ltn);
+
+            return ltn;
+        }
+
+        /// <summary>
+        /// Collects the topmost checked or selected nodes; a matching node's children are not
+        /// visited, so a folder is never listed together with one of its ancestors.
+        /// </summary>
+        private void gethighestselectednodes(TreeNode tn, IList il)
+        {
+            if (tn == null)
+                return;
+
+            if (tn.Checked || tn == tn.TreeView.SelectedNode)
+            {
+                il.Add(tn);
+                return;
+            }
+
+            for (int ix = 0; ix < tn.Nodes.Count; ix++)
+                gethighestselectednodes(tn.Nodes[ix], il);
+        }
+
+        private void deleteselectedinlibrary()
+        {
+            if (backgroundWorkerRefreshFolders.IsBusy)
+            {
+                Common.showerror("A previous library activity is still running!");
+                return;
+            }
+
+            List<TreeNode> ltn = gethighestselectednodes(treeViewLibrary);
+
+            for (int ix = 0; ix < ltn.Count; ix++)
+            {
+                TreeNode tn = ltn[ix];
+
+                if (tn.Tag is MusicCatalog)
+                {
+                    MusicCatalog mc = (MusicCatalog)tn.Tag;
+
+                    // My Catalog is skipped with a message while the rest of the selection is
+                    // still deleted.
+                    if (mc == Common.library.MyCatalog)
+                    {
+                        Common.showerror("My Catalog can not be deleted!");
+                        continue;
+                    }
+
+                    // The catalog list is saved to the options right away; removed folders are
+                    // marked flneedssaving and written by savecatalogsifneeded at the end.
+                    Common.library.lcatalogs.Remove(mc);
+                    Options.save();
+                    treeViewLibrary.Nodes.Remove(tn);
+
+                    ArrayList missing = new ArrayList();
+                    mc.findmissingcovers(missing);
+                    removefrommissingcovers(missing);
+                }
+
+                if (tn.Tag is MusicFolder)
+                {
+                    MusicFolder mfo = (MusicFolder)tn.Tag;
+
+                    if (mfo.parent != null)
+                        mfo.parent.lfolders.Remove(mfo);
+                    else
+                        mfo.catalog.lfolders.Remove(mfo);
+
+                    mfo.catalog.flneedssaving = true;
+                    // Counts are updated while the node is still attached, so tn.Parent is still
+                    // valid.
+                    updatenodecounts(tn.Parent);
+                    tn.Parent.Nodes.Remove(tn);
+
+                    ArrayList missing = new ArrayList();
+                    mfo.findmissingcovers(missing);
+                    removefrommissingcovers(missing);
+                }
+            }
+
+            displaylibrarycount();
+            Common.library.savecatalogsifneeded();
+        }
+
+        private void reloadcatalogs()
+        {
+            if (backgroundWorkerLoadCatalogs.IsBusy)
+            {
+                Common.showerror("A previous library activity is still running!");
+                return;
+            }
+
+            List<BWobjectLoadCatalogs> lbw = new List<BWobjectLoadCatalogs>();
+
+            for (int ix = 0; ix < treeViewLibrary.Nodes.Count; ix++)
+            {
+                TreeNode tn = treeViewLibrary.Nodes[ix];
+
+                // Only top-level catalog nodes are checked; bw.ix keeps each one's position in the
+                // tree.
+                if (tn.Checked || tn == treeViewLibrary.SelectedNode)
+                {
+                    BWobjectLoadCatalogs bw = new BWobjectLoadCatalogs();
+                    bw.mc = (MusicCatalog)tn.Tag;
+                    bw.ix = ix;
+                    lbw.Add(bw);
+                }
+            }
+
+            if (lbw.Count == 0)
+            {
+                Common.showerror("No catalog is selected!");
+                return;
+            }
+
+            aLoadCatalogs = Common.activities.add("Reloading catalogs", lbw.Count,
+                                true, backgroundWorkerLoadCatalogs);
+            tabControlInfo.SelectedTab = tabPageActivities;
+            backgroundWorkerLoadCatalogs.RunWorkerAsync(lbw.ToArray());
+        }
+
+        private void reloadToolStripLibraryMenuItem_Click(object sender, EventArgs e)
+        {
+            reloadcatalogs();
+        }
+
+        private void changecataloglocation()
+        {
+            if (backgroundWorkerLoadCatalogs.IsBusy)
+            {
+                Common.showerror("A previous library activity is still running!");
+                return;
+            }
+
+            for (int ix = 0; ix < treeViewLibrary.Nodes.Count; ix++)
+            {
+                TreeNode tn = treeViewLibrary.Nodes[ix];
+
+                // Only the first checked or selected catalog is changed; the method returns after
+                // it.
+                if (tn.Checked || tn == treeViewLibrary.SelectedNode)
+                {
+                    MusicCatalog mc = (MusicCatalog)tn.Tag;
+
+                    if (mc == Common.library.MyCatalog)
+                    {
+                        Common.showerror("You can not change the location of this catalog!");
+                        return;
+                    }
+
+                    FormChooseFile fcf = new FormChooseFile(FormChooseFile.FileType.none);
+
+                    if (mc.mloc != null)
+                        fcf.selectlocation(mc.mloc);
+
+                    if (fcf.ShowDialog() != DialogResult.OK)
+                        return;
+
+                    mc.mloc = fcf.mloc;
+
+                    BWobjectLoadCatalogs bw = new BWobjectLoadCatalogs();
+                    bw.mc = mc;
+                    bw.ix = ix;
+
+                    aLoadCatalogs = Common.activities.add("Reloading catalog " + mc.fpath,
+                                        -1, true, backgroundWorkerLoadCatalogs);
+                    tabControlInfo.SelectedTab = tabPageActivities;
+                    backgroundWorkerLoadCatalogs.RunWorkerAsync(new BWobjectLoadCatalogs[] { bw });
+                    return;
+                }
+            }
+
+            Common.showerror("No catalog is selected!");
+        }
+
+        private void changeLocationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            changecataloglocation();
+        }
+
+        private void createcatalog()
+        {
+            saveFileDialog1.DefaultExt = "mct";
+            saveFileDialog1.Filter = "Catalog files *.mct|*.mct|All files *.*|*.*";
+
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
+
+            MusicCatalog mc = new MusicCatalog(saveFileDialog1.FileName);
+            mc.save();
+            addcatalog(saveFileDialog1.FileName, null, true);
+        }
+
+        private void createToolStripLibraryMenuItem_Click(object sender, EventArgs e)
+        {
+            createcatalog();
+        }
+
+        private void addcatalog(string fpath, MusicLocation mloc, bool flload)
+        {
+            if (backgroundWorkerLoadCatalogs.IsBusy)
+            {
+                Common.showerror("A previous library activity is still running!");
+                return;
+            }
+
+            // An empty path means the user picks the catalog file and its location in a dialog.
+            if (fpath == "")
+            {
+                FormChooseFile fcf = new FormChooseFile(FormChooseFile.FileType.catalog);
+
+                if (fcf.ShowDialog() != DialogResult.OK || fcf.comboBoxPath.Text == "")
+                    return;
+
+                fpath = fcf.comboBoxPath.Text;
+                mloc = fcf.mloc;
+            }
+
+            for (int ix = 0; ix < Common.library.lcatalogs.Count; ix++)
+            {
+                // Catalog paths are compared without regard to case, so each catalog file is in
+                // the library only once.
+                if (Common.library.lcatalogs[ix].fpath.ToLower() == fpath.ToLower())
+                {
+                    Common.showerror("Catalog " + fpath + " already exists in the library!");
+                    return;
+                }
+            }
+
+            MusicCatalog mc = new MusicCatalog(fpath);
+            mc.mloc = mloc;
+            Common.library.lcatalogs.Add(mc);
+            Options.save();
+
+            // createcatalog passes true, so a new empty catalog is saved and then loaded like any
+            // other.
+            if (flload)
+            {
+                BWobjectLoadCatalogs bw = new BWobjectLoadCatalogs();
+                bw.mc = mc;
+
+                aLoadCatalogs = Common.activities.add("Loading catalog " + mc.fpath,
+                                    -1, true, backgroundWorkerLoadCatalogs);
+                tabControlInfo.SelectedTab = tabPageActivities;
+                backgroundWorkerLoadCatalogs.RunWorkerAsync(new BWobjectLoadCatalogs[] { bw });
+            }
+        }
+
+        private void addToolStripLibraryMenuItem_Click(object sender, EventArgs e)
+        {
+            addcatalog("", null, true);
+        }
+
+        private void toolStripLibraryButtonAddFolder_Click(object sender, EventArgs e)
+        {
+            addfolder();
+        }
+
+        private void toolStripLibraryButtonRefresh_Click(object sender, EventArgs e)
+        {
+            refreshnodes();
+        }
+
+        private void displaylibrarycount()
+        {
+            tabPageLibrary.Text = "Library (" + Common.library.total() + ")";
+        }
+
+        private void checkchildren(TreeNode tn, bool state)
+        {
+            if (tn == null)
+                return;
+
+            tn.Checked = state;
+
+            for (int ix = 0; ix < tn.Nodes.Count; ix++)
+                checkchildren(tn.Nodes[ix], state);
+        }
+
+        // This event also occurs when TreeView is updated!
+        // Click causes recursive calls, need handler on SelectedNode to avoid!
+        private void treeViewLibrary_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            TreeView tv = (TreeView)sender;
+            // Clearing the selection here means gethighestselectednodes works from the check marks
+            // only after a check change.
+            tv.SelectedNode = null;
+
+            if (tv == treeViewLibrary)
+                listViewLibrary.Items.Clear();
+
+            // Detach the handler while cascading, otherwise each Checked change below would fire
+            // this event again for every child and parent.
+            tv.AfterCheck -= treeviewsaftercheck;
+            checkchildren(e.Node, e.Node.Checked);
+
+            // Unchecking a node clears every ancestor, so a parent is never shown checked while
+            // one of its children is not; checking does not tick ancestors.
+            if (!e.Node.Checked)
+            {
+                for (TreeNode par = e.Node.Parent;
+                     par != null; par = par.Parent)
+                    par.Checked = false;
+            }
+            tv.AfterCheck += treeviewsaftercheck;
+        }
+
+        private void buttonLibraryGo_Click(object sender, EventArgs e)
+        {
+            if (comboBoxLibraryAddress.Text == "")
+                return;
+
+            findinlibrary(comboBoxLibraryAddress.Text, FindTypes.folder);
+            treeViewLibrary.Focus();
+        }
+
+        private void treeViewLibrary_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            listViewLibrary.Items.Clear();
+            comboBoxLibraryAddress.Text = "";
+
+            if (treeViewLibrary.SelectedNode == null)
+                return;
+
+            if (!(treeViewLibrary.SelectedNode.Tag is MusicFolder))
+                // MusicCatalog stops here
+                return;
+
+            // MusicFolder only below:
+
+            MusicFolder mfo = (MusicFolder)treeViewLibrary.SelectedNode.Tag;
+            comboBoxLibraryAddress.Text = mfo.path;
+
+            if (!comboBoxLibraryAddress.Items.Contains(mfo.path))
+                comboBoxLibraryAddress.Items.Insert(0, mfo.path);
+
+            listViewLibrary.BeginUpdate();
+
+            int duration = Tags.getnameix("Duration");
+            int bitrate = Tags.getnameix("Bitrate");
+
+            for (int ix = 0; ix < mfo.lmusicfiles.Count; ix++)
+            {
+                MusicFile mf = mfo.lmusicfiles[ix];
+
+                string sDuration = "";
+                string sBitrate = "";
+
+                if (mf.mtags != null)
+                {
+                    sDuration = mf.mtags.getbyindex(duration);
+
+                    try
+                    {
+                        // Duration is stored in seconds; 245 shows as 4:05. A value that cannot be
+                        // parsed is shown as stored.
+                        double dd = Convert.ToDouble(sDuration);
+                        sDuration = string.Format("{0}:{1:00}",
+                            Math.Floor(dd / 60), dd % 60);
+                    }
+                    catch { }
+
+                    sBitrate = mf.mtags.getbyindex(bitrate);
+
+                    try
+                    {
+                        // Bitrate is stored in bits per second and shown in kbit/s by integer
+                        // division; 192000 shows as 192.
+                        int ii = Convert.ToInt32(sBitrate);
+                        ii /= 1000;
+                        sBitrate = ii.ToString();
+                    }
+                    catch { }
+                }
+
+                if (!mf.flisplayable)
+                    sBitrate += " (not playable!)";
+
+                ListViewItem lvi = listViewLibrary.Items.Add(
+                                          new ListViewItem(new string[]
+                                                   { mf.name, sDuration, sBitrate },
+                                          lvgMusicFiles));
+
+                // Preselects the file that a search asked for; selectedfile is cleared after the
+                // list is filled, so this applies to one display only.
+                if (selectedfile.ft == FindTypes.musicfile &&
+                    selectedfile.name.ToLower() == mf.name.ToLower())
+                    lvi.Selected = true;
+            }
+
+            for (int ix = 0; ix < mfo.limagefiles.Count; ix++)
+            {
+                ListViewItem lvi = listViewLibrary.Items.Add(
+                                   new ListViewItem(new string[] 
+                                   { mfo.limagefiles[ix], "", "" }, lvgImageFiles));
+
+                if (selectedfile.ft == FindTypes.imagefile &&
+                    selectedfile.name.ToLower() == mfo.limagefiles[ix].ToLower())
+                    lvi.Selected = true;
+            }
+
+            listViewLibrary.AutoResizeColumn(0,
+                        ColumnHeaderAutoResizeStyle.ColumnContent);
+            listViewLibrary.EndUpdate();
+
+            selectedfile.name = "";
+            selectedfile.ft = FindTypes.folder;
+        }
+
+        private void selectallinlibrary(bool flselect)
+        {
+            selectallintree(treeViewLibrary, flselect);
+
+            if (!flselect)
+            {
+                treeViewLibrary.SelectedNode = null;
+                listViewLibrary.Items.Clear();
+                return;
+            }
+
+            listViewLibrary.SelectedItems.Clear();
+        }
+
+        private void listViewLibrary_DoubleClick(object sender, EventArgs e)
+        {
+            if (listViewLibrary.SelectedItems.Count == 0 ||
+                treeViewLibrary.SelectedNode == null)
+                return;
+
+            ListViewItem lvi = listViewLibrary.SelectedItems[0];
+            MusicFolder mfo = (MusicFolder)treeViewLibrary.SelectedNode.Tag;
+
+            if (lvi.Group == lvgMusicFiles)
+                playnextfile(mfo.getabsolutepath(lvi.Text));
+            else
+                showimages(new string[] { mfo.getabsolutepath(lvi.Text) });
+        }
+
+        private void treeViewLibrary_DoubleClick(object sender, EventArgs e)
+        {
+            listViewLibrary.SelectedItems.Clear();
+            makeplaylist();
+        }
+
+        private string[] getselectedimagefiles()
+        {
+            List<string> lfi = new List<string>();
+
+            if (tabControlInfo.SelectedTab == tabPageLibrary)
+            {
+                if (listViewLibrary.SelectedItems.Count > 0 &&
+                    treeViewLibrary.SelectedNode != null &&
+                    listViewLibrary.Focused)
+                {
+                    MusicFolder mfo = (MusicFolder)treeViewLibrary.SelectedNode.Tag;
+
+                    for (int ix = 0; ix < listViewLibrary.SelectedItems.Count; ix++)
+                    {
+                        if (listViewLibrary.SelectedItems[ix].Group == lvgImageFiles)
+                            lfi.Add(mfo.getabsolutepath(listViewLibrary.SelectedItems[ix].Text));
+                    }
+                }
+
+                if (lfi.Count == 0)
+                {
+                    List<TreeNode> ltn = gethighestselectednodes(treeViewLibrary);
+
+                    for (int ix = 0; ix < ltn.Count; ix++)
+                    {
+                        object mm = ltn[ix].Tag;
+
+                        if (mm is MusicFolder)
+                        {
+                            bool flChildren = true;
+                            // A checked folder always includes subfolder images; a folder that is
+                            // only selected follows the childimages option.
+                            if (!ltn[ix].Checked)
+                                flChildren = Options.childimages;
+
+                            ((MusicFolder)mm).getimagefiles(lfi, flChildren, Options.parentimages);
+                        }
+
+                        if (mm is MusicCatalog)
+                        {
+                            MusicCatalog mc = (MusicCatalog)mm;
+                            for (int i2 = 0; i2 < mc.lfolders.Count; i2++)
+                                mc.lfolders[i2].getimagefiles(lfi, true, false);
+                        }
+                    }
+                }
+            }
+            else
+            {
+                // Outside the Library tab, images are gathered from the folders of the selected
+                // files, which must be in the library.
+                string[] mfo = getselectedfiles();
+
+                if (mfo != null && mfo.Length > 0)
+                {
+                    mfo = getfilesfolders(mfo);
+
+                    for (int ii = 0; ii < mfo.Length; ii++)
+                    {
+                        MusicFolder mf = Common.library.findfolder(mfo[ii]);
+                        if (mf == null)
+                        {
+                            Common.addtomessages("Folder " + mfo[ii] + " is not in the library!");
+                            continue;
+                        }
+
+                        mf.getimagefiles(lfi, Options.childimages, Options.parentimages);
+                    }
+                }
+            }
+
+            return lfi.ToArray();
+        }
+
+        private void selectallinsearch(bool flselect)
+        {
+            selectallinlistbox(listBoxSearch, flselect);
+        }
+    }
+}
