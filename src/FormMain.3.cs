@@ -12,9 +12,6 @@ namespace MusicPlayer
 
   using WMPLib;
 
-  using MyExtensions;
-  using MyUtilities;
-  using MyTree;
 
   public partial class FormMain : Form
   {
@@ -64,7 +61,7 @@ namespace MusicPlayer
       }
 
       Function f = new Function(query);
-      if (f.type == FType.static_string)
+      if (f.type == FunctionType.Value)
       {
         query = query.ToLower();
         for (int i = 0; i < mfiles.Length; i++)
@@ -1099,7 +1096,7 @@ namespace MusicPlayer
           listBoxMissingCovers.Items.Remove(listBoxMissingCovers.SelectedItems[0]);
           displaymissingcoverscount();
 
-          MusicFolder folder = Common.library.findfolder(Path.GetDirectoryName(formcs.fpathcover));
+          MusicFolder folder = Common.library.findfolder(Common.getfolder(formcs.fpathcover));
           if (folder != null)
           {
             folder.coverfile = Options.coverfilename;

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.ComponentModel;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace MusicPlayer
@@ -20,12 +21,20 @@ namespace MusicPlayer
         }
 
         #region threadsonoff and extensions
+        private void initdelegates()
+        {
+            daddtomessages = new DAddToMessages(addtomessages);
+            daddactivity = new DAddActivity(addactivity);
+            dremoveactivity = new DRemoveActivity(removeactivity);
+            dsetprogressbar = new DSetProgressbar(setprogressbar);
+        }
+
         public delegate void DSetProgressbar(ProgressBar pb, int max, int value);
         public void setprogressbar(ProgressBar pb, int max, int value)
         {
             // Any call from a worker thread is re-sent to the UI thread and waits there, because
             // only that thread may touch the controls.
-            if (labelActivity.InvokeRequired == true)
+            if (InvokeRequired == true)
             {
                 object[] p1 = new object[] { pb, max, value };
                 this.Invoke(new DSetProgressbar(setprogressbar), p1);
@@ -84,7 +93,7 @@ namespace MusicPlayer
                 object o = this.Invoke(new DAddActivity(addactivity), new object[] { name, max, flcount, bw });
                 return (Activity)o;
             }
-            Activity a = activities.add(name, max, flcount, bw);
+            Activity a = Common.activities.add(name, max, flcount, bw);
             return a;
         }
 
@@ -96,7 +105,7 @@ namespace MusicPlayer
                 this.Invoke(new DRemoveActivity(removeactivity), new object[] { a });
                 return;
             }
-            activities.remove(a);
+            Common.activities.remove(a);
         }
 
         public delegate void DAddToMessages(string st);
@@ -107,33 +116,34 @@ namespace MusicPlayer
                 this.Invoke(new DAddToMessages(addtomessages), new object[] { st });
                 return;
             }
-            // BeginUpdate and EndUpdate wrap the trim and insert, so the list redraws once.
-            listViewMessages.BeginUpdate();
-            int ix = listViewMessages.Items.Count;
+            // The lines are trimmed and the new one inserted in a copy, so the box redraws once.
+            List<string> lines = new List<string>(richTextBoxMessages.Lines);
+            int ix = lines.Count;
             // Trimming and auto-scroll happen only when clearmessagesarchive is 0; otherwise the
             // log keeps every line.
             if (Options.clearmessagesarchive == 0)
             {
-                if (listViewMessages.Items.Count > Options.clearmessages)
+                if (lines.Count > Options.clearmessages)
                 {
                     // The oldest lines are removed from the top, and ix is then reread because the
                     // count has changed.
-                    for (int i = 0; i < listViewMessages.Items.Count - Options.clearmessages; i = i + 10)
+                    for (int i = 0; i < lines.Count - Options.clearmessages; i = i + 10)
                     {
-                        listViewMessages.Items.RemoveAt(0);
+                        lines.RemoveAt(0);
                     }
-                    ix = listViewMessages.Items.Count;
+                    ix = lines.Count;
                 }
             }
             // Each line is prefixed with the local long time, for example "[14:05:09] Canceling
             // Scan...".
             st = "[" + DateTime.Now.ToString("T") + "] " + st;
-            listViewMessages.Items.Insert(ix, new ListViewItem(st));
+            lines.Insert(ix, st);
+            richTextBoxMessages.Lines = lines.ToArray();
             if (Options.clearmessagesarchive == 0)
             {
-                listViewMessages.Items[listViewMessages.Items.Count - 1].EnsureVisible();
+                richTextBoxMessages.SelectionStart = richTextBoxMessages.TextLength;
+                richTextBoxMessages.ScrollToCaret();
             }
-            listViewMessages.EndUpdate();
         }
 
 

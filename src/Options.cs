@@ -40,6 +40,8 @@ namespace MusicPlayer
         public static int imagemodesizeheight = 0;
         public static int imagemodeopacity = 90;
         public static int maximumdownloadspeed = 0;
+        public static int clearmessages = 1000;
+        public static int clearmessagesarchive = 0;
         /// <summary>
         /// Path of the settings file used by both load() and save(). It must be set to a real file
         /// path before either is called, because the empty default cannot be loaded or saved.

@@ -22,5 +22,14 @@ namespace MusicPlayer.Properties {
                 return ((string)(this["MusicPlayer_com_amazon_webservices_AWSECommerceService"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string DonateUrl {
+            get {
+                return ((string)(this["DonateUrl"]));
+            }
+        }
     }
 }
