@@ -21,6 +21,7 @@ namespace MusicPlayer.Tests
     {
         public static List<string> messages = new List<string>();
         public static DialogResult answer = DialogResult.OK;
+        [ThreadStatic]
         private static System.Windows.Forms.Timer closer;
 
         public static string dir
@@ -32,6 +33,9 @@ namespace MusicPlayer.Tests
         {
             foreach (string f in Directory.GetFiles(dir, "*.mct").Concat(new[] { Path.Combine(dir, "settings.xml") }))
                 File.Delete(f);
+            // Runs the static initialisers again, so no option or work stack of an earlier test stays.
+            typeof(Options).TypeInitializer?.Invoke(null, null);
+            typeof(Common).TypeInitializer?.Invoke(null, null);
             messages.Clear();
             answer = DialogResult.OK;
             if (closer == null)
@@ -40,6 +44,12 @@ namespace MusicPlayer.Tests
                 closer.Tick += (s, e) => closeboxes();
             }
             closer.Start();
+            return open(args);
+        }
+
+        /// <summary>Starts the program again on the files left by an earlier start.</summary>
+        public static FormMain open(params string[] args)
+        {
             FormMain fm = new FormMain(args);
             fm.Show();
             idle(fm);

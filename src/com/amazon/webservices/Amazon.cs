@@ -315,4 +315,165 @@ namespace MusicPlayer.com.amazon.webservices {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
     public delegate void TransactionLookupCompletedEventHandler(object sender, TransactionLookupCompletedEventArgs e);
+
+    /// <remarks/>
+    [WebServiceBinding(Name="AWSECommerceServiceBinding", Namespace=AWSECommerceService.ns)]
+    public class AWSECommerceService : SoapHttpClientProtocol {
+        
+        public const string ns = "http://webservices.amazon.com/AWSECommerceService/2005-10-05";
+        
+        public AWSECommerceService() {
+            this.Url = global::MusicPlayer.Properties.Settings.Default.MusicPlayer_com_amazon_webservices_AWSECommerceService;
+        }
+        
+        [SoapDocumentMethod("http://soap.amazon.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Bare)]
+        [return: XmlElement("ItemSearchResponse", Namespace=ns)]
+        public ItemSearchResponse ItemSearch([XmlElement("ItemSearch", Namespace=ns)] ItemSearch ItemSearch1) {
+            return (ItemSearchResponse)this.Invoke("ItemSearch", new object[] { ItemSearch1 })[0];
+        }
+    }
+
+    [XmlType(AnonymousType=true, Namespace=AWSECommerceService.ns)]
+    public class ItemSearch {
+        public string AWSAccessKeyId;
+        [XmlElement("Request")]
+        public ItemSearchRequest[] Request;
+    }
+
+    [XmlType(Namespace=AWSECommerceService.ns)]
+    public class ItemSearchRequest {
+        public string Actor, Artist, Composer, Conductor;
+        public string ItemPage, Keywords, MusicLabel, Orchestra, Publisher;
+        [XmlElement("ResponseGroup")]
+        public string[] ResponseGroup;
+        public string SearchIndex, Title;
+    }
+
+    [XmlType(AnonymousType=true, Namespace=AWSECommerceService.ns)]
+    public class ItemSearchResponse {
+        [XmlElement("Items")]
+        public Items[] Items;
+    }
+
+    [XmlType(AnonymousType=true, Namespace=AWSECommerceService.ns)]
+    public class Items {
+        public Request Request;
+        [XmlElement("Item")]
+        public Item[] Item;
+    }
+
+    [XmlType(AnonymousType=true, Namespace=AWSECommerceService.ns)]
+    public class Request {
+        [XmlArrayItem("Error", IsNullable=false)]
+        public ErrorsError[] Errors;
+    }
+
+    [XmlType(AnonymousType=true, Namespace=AWSECommerceService.ns)]
+    public class ErrorsError {
+        public string Message;
+    }
+
+    [XmlType(AnonymousType=true, Namespace=AWSECommerceService.ns)]
+    public class Item {
+        public string DetailPageURL;
+        public Image MediumImage, LargeImage;
+        public ItemAttributes ItemAttributes;
+    }
+
+    [XmlType(AnonymousType=true, Namespace=AWSECommerceService.ns)]
+    public class ItemAttributes {
+        [XmlElement("Artist")]
+        public string[] Artist;
+        [XmlElement("Format")]
+        public string[] Format;
+        public string Title;
+    }
+
+    [XmlType(Namespace=AWSECommerceService.ns)]
+    public class Image {
+        public string URL;
+        public DecimalWithUnits Height, Width;
+    }
+
+    [XmlType(Namespace=AWSECommerceService.ns)]
+    public class DecimalWithUnits {
+        [XmlText]
+        public decimal Value;
+    }
+
+    public class BrowseNodeLookupCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal BrowseNodeLookupCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class CartAddCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal CartAddCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class CartClearCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal CartClearCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class CartCreateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal CartCreateCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class CartGetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal CartGetCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class CartModifyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal CartModifyCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class CustomerContentLookupCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal CustomerContentLookupCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class CustomerContentSearchCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal CustomerContentSearchCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class HelpCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal HelpCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class ItemLookupCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal ItemLookupCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class ItemSearchCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal ItemSearchCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class ListLookupCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal ListLookupCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class ListSearchCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal ListSearchCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class MultiOperationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal MultiOperationCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class SellerListingLookupCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal SellerListingLookupCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class SellerListingSearchCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal SellerListingSearchCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class SellerLookupCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal SellerLookupCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class SimilarityLookupCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal SimilarityLookupCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    public class TransactionLookupCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal TransactionLookupCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
 }
