@@ -246,17 +246,13 @@ namespace MusicPlayer
 
             listBoxPlaylist.BeginUpdate();
 
-            int ix = 0;
-            // Remove in place and only advance when nothing was removed; removing shifts later
-            // items down, so the same index is tested again.
-            while (ix < listBoxPlaylist.Items.Count)
+            int ix = listBoxPlaylist.Items.Count;
+            // Remove from the end, so the indexes still to test keep their places (under Mono
+            // SelectedIndices does not follow the removals).
+            while (ix-- > 0)
             {
-                // SelectedIndices follows the removals, so its indexes always refer to the current
-                // positions of the still-selected items.
                 if (listBoxPlaylist.SelectedIndices.Contains(ix))
                     listBoxPlaylist.Items.RemoveAt(ix);
-                else
-                    ix++;
             }
 
             listBoxPlaylist.EndUpdate();

@@ -211,7 +211,7 @@ namespace MusicPlayer
         private void findInLibrary_Click(object sender, EventArgs e)
         {
             string[] mfiles = getselectedfiles();
-            if (mfiles == null || mfiles.Length == 0)
+            if (mfiles.Length == 0)
                 return;
 
             findinlibrary(mfiles[0], tabControlInfo.SelectedTab == tabPageImages ?

@@ -256,7 +256,8 @@ namespace MusicPlayer
           if (b == null)
             Common.addtomessages("Problem with file " + fpath + "!");
           else
-            b.Save(ft, ImageFormat.Jpeg);
+            using (FileStream fs = File.Create(ft))
+              b.Save(fs, ImageFormat.Jpeg);
         }
         bw.ReportProgress(i + 1);
       }

@@ -2006,6 +2006,7 @@ namespace MusicPlayer
             this.helpProvider1.SetHelpNavigator(this, System.Windows.Forms.HelpNavigator.Topic);
             this.MinimumSize = new System.Drawing.Size(705, 300);
             this.Name = "FormMain";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.helpProvider1.SetShowHelp(this, true);
             this.Text = "Music Player";
             this.Shown += new System.EventHandler(this.FormMusicSelection_Shown);

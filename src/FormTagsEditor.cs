@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections;
 using System.Data;
+using System.Linq;
 
 namespace MusicPlayer
 {
@@ -413,12 +414,11 @@ namespace MusicPlayer
                 string tagname = Tags.slnames.GetKey(i).ToString();
                 if (!dataTableFiles.Columns.Contains(tagname)) ftagsel.listBoxAvailableTags.Items.Add(tagname);
             }
-            DataGridViewColumn dgvc = dataGridViewTags.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            while (dgvc != null)
+            // Mono's GetFirstColumn/GetNextColumn always return null, so columns are sorted here.
+            foreach (DataGridViewColumn dgvc in dataGridViewTags.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex))
             {
                 // Visible columns come in display order; index 0 is File.
                 if (dgvc.Index != 0) ftagsel.listBoxTags.Items.Add(dgvc.DataPropertyName);
-                dgvc = dataGridViewTags.Columns.GetNextColumn(dgvc, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
             }
 
             if (ftagsel.ShowDialog() != DialogResult.OK) return;
@@ -459,9 +459,14 @@ namespace MusicPlayer
                         }
                     }
                 }
+            }
 
-                // DisplayIndex i + 1 keeps File first and orders the tags as listed.
-                dataGridViewTags.Columns[tagname].DisplayIndex = i + 1;
+            // Each tag, last first, goes right after File; through 0 because Mono shifts no other column.
+            for (int i = ftagsel.listBoxTags.Items.Count - 1; i >= 0; --i)
+            {
+                DataGridViewColumn dgvc = dataGridViewTags.Columns[ftagsel.listBoxTags.Items[i].ToString()];
+                dgvc.DisplayIndex = 0;
+                dgvc.DisplayIndex = 1;
             }
 
             dataGridViewTags.ResumeLayout();
@@ -486,11 +491,9 @@ namespace MusicPlayer
             // Visible tag columns are stored in display order, so initcolumns rebuilds the same
             // layout next time.
             Options.tags.Clear();
-            DataGridViewColumn dgvc = dataGridViewTags.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            while (dgvc != null)
+            foreach (DataGridViewColumn dgvc in dataGridViewTags.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex))
             {
                 if (dgvc.Index != 0) Options.tags.Add(dgvc.DataPropertyName);
-                dgvc = dataGridViewTags.Columns.GetNextColumn(dgvc, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
             }
         }
 
