@@ -46,7 +46,6 @@ namespace MusicPlayer
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Text = "Cover art";
 			this.TopMost = true;
-			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.VisibleChanged += new System.EventHandler(this.FormCoverArt_VisibleChanged);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormCoverArt_KeyDown);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBoxCoverArt)).EndInit();

@@ -8,6 +8,7 @@ namespace MusicPlayer
 		public FormCoverArt()
 		{
 			InitializeComponent();
+			this.Bounds = Screen.PrimaryScreen.Bounds;
 		}
 
 		/// <summary>

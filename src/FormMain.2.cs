@@ -2,6 +2,9 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Xml;
 
 namespace MusicPlayer
 {
@@ -1172,6 +1175,481 @@ namespace MusicPlayer
         private void selectallinsearch(bool flselect)
         {
             selectallinlistbox(listBoxSearch, flselect);
+        }
+
+        private void loadlibrary()
+        {
+            List<BWobjectLoadCatalogs> lbw = new List<BWobjectLoadCatalogs>();
+
+            for (int ix = 0; ix < Common.library.lcatalogs.Count; ix++)
+            {
+                BWobjectLoadCatalogs bw = new BWobjectLoadCatalogs();
+                bw.mc = Common.library.lcatalogs[ix];
+                lbw.Add(bw);
+            }
+
+            aLoadCatalogs = Common.activities.add("Loading catalogs", lbw.Count,
+                                true, backgroundWorkerLoadCatalogs);
+            backgroundWorkerLoadCatalogs.RunWorkerAsync(lbw.ToArray());
+        }
+
+        private void backgroundWorkerLoadCatalogs_DoWork(object sender, DoWorkEventArgs e)
+        {
+            BWobjectLoadCatalogs[] abw = (BWobjectLoadCatalogs[])e.Argument;
+
+            // A cancelled load keeps the catalogs not loaded yet as they are, so each still gets
+            // its node.
+            for (int ix = 0; ix < abw.Length && !backgroundWorkerLoadCatalogs.CancellationPending; ix++)
+            {
+                abw[ix].mc.load();
+                if (abw.Length > 1)
+                    backgroundWorkerLoadCatalogs.ReportProgress(ix + 1);
+            }
+
+            e.Result = abw;
+        }
+
+        private void backgroundWorkerLoadCatalogs_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            setprogressbar(aLoadCatalogs.progressBar, aLoadCatalogs.progressBar.Maximum, e.ProgressPercentage);
+        }
+
+        private void backgroundWorkerLoadCatalogs_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            BWobjectLoadCatalogs[] abw = (BWobjectLoadCatalogs[])e.Result;
+
+            treeViewLibrary.BeginUpdate();
+
+            for (int ix = 0; ix < abw.Length; ix++)
+            {
+                TreeNode tn = abw[ix].mc.gettree();
+
+                if (abw[ix].ix == -1)
+                    treeViewLibrary.Nodes.Add(tn);
+                else
+                {
+                    treeViewLibrary.Nodes.RemoveAt(abw[ix].ix);
+                    treeViewLibrary.Nodes.Insert(abw[ix].ix, tn);
+                }
+            }
+
+            treeViewLibrary.EndUpdate();
+            Common.activities.remove(aLoadCatalogs);
+            displaylibrarycount();
+            findmissingcovers();
+            Common.checksmusicfiles();
+        }
+
+        private void backgroundWorkerRefreshFolders_DoWork(object sender, DoWorkEventArgs e)
+        {
+            BWobjectRefreshFolders[] abw = (BWobjectRefreshFolders[])e.Argument;
+
+            for (int ix = 0; ix < abw.Length && !backgroundWorkerRefreshFolders.CancellationPending; ix++)
+            {
+                abw[ix].folder = new MusicFolder(abw[ix].path, abw[ix].parent, abw[ix].catalog);
+                if (abw.Length > 1)
+                    backgroundWorkerRefreshFolders.ReportProgress(ix + 1);
+            }
+
+            e.Result = abw;
+        }
+
+        private void backgroundWorkerRefreshFolders_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            setprogressbar(aRefreshFolders.progressBar, aRefreshFolders.progressBar.Maximum, e.ProgressPercentage);
+        }
+
+        private void backgroundWorkerRefreshFolders_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            BWobjectRefreshFolders[] abw = (BWobjectRefreshFolders[])e.Result;
+
+            treeViewLibrary.BeginUpdate();
+
+            for (int ix = 0; ix < abw.Length; ix++)
+            {
+                BWobjectRefreshFolders bw = abw[ix];
+
+                // Folders left unscanned by a cancel keep their old node.
+                if (bw.folder == null)
+                    continue;
+
+                List<MusicFolder> lfo = bw.parent != null ? bw.parent.lfolders : bw.catalog.lfolders;
+                TreeNode tn = bw.folder.gettree();
+
+                if (bw.ix == -1)
+                {
+                    lfo.Add(bw.folder);
+                    bw.parentnode.Nodes.Add(tn);
+                }
+                else
+                {
+                    TreeNode tnold = bw.parentnode.Nodes[bw.ix];
+                    lfo[lfo.IndexOf((MusicFolder)tnold.Tag)] = bw.folder;
+                    bool flselected = tnold == treeViewLibrary.SelectedNode;
+                    bw.parentnode.Nodes.RemoveAt(bw.ix);
+                    bw.parentnode.Nodes.Insert(bw.ix, tn);
+
+                    if (flselected)
+                        treeViewLibrary.SelectedNode = tn;
+                }
+
+                bw.catalog.flneedssaving = true;
+                updatenodecounts(bw.parentnode);
+            }
+
+            treeViewLibrary.EndUpdate();
+            Common.activities.remove(aRefreshFolders);
+            displaylibrarycount();
+            findmissingcovers();
+            Common.library.savecatalogsifneeded();
+            Common.checksmusicfiles();
+        }
+
+        private void backgroundWorkerGetTags_DoWork(object sender, DoWorkEventArgs e)
+        {
+            while (Common.smusicfiles.Count > 0 && !backgroundWorkerGetTags.CancellationPending)
+            {
+                Common.smusicfiles.Pop().process();
+                backgroundWorkerGetTags.ReportProgress(Common.brsmusicfiles - Common.smusicfiles.Count);
+            }
+        }
+
+        private void backgroundWorkerGetTags_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            setprogressbar(aGetTags.progressBar, Common.brsmusicfiles, e.ProgressPercentage);
+        }
+
+        private void backgroundWorkerGetTags_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            Common.activities.remove(aGetTags);
+            // Files left by a cancel stay queued and count in the next run.
+            Common.brsmusicfiles = Common.smusicfiles.Count;
+            Common.library.savecatalogsifneeded();
+            treeViewLibrary_AfterSelect(treeViewLibrary, null);
+        }
+
+        public void updatenodecounts(TreeNode tn)
+        {
+            for (; tn != null; tn = tn.Parent)
+            {
+                if (tn.Tag is MusicFolder)
+                    tn.Text = ((MusicFolder)tn.Tag).treetitle();
+
+                if (tn.Tag is MusicCatalog)
+                    tn.Text = ((MusicCatalog)tn.Tag).treetitle();
+            }
+        }
+
+        private TreeNode findnode(TreeNodeCollection tnc, object tag)
+        {
+            for (int ix = 0; ix < tnc.Count; ix++)
+            {
+                TreeNode tn = tnc[ix].Tag == tag ? tnc[ix] : findnode(tnc[ix].Nodes, tag);
+                if (tn != null)
+                    return tn;
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Selects the folder of path (the path itself for FindTypes.folder) in the library tree;
+        /// for a file, treeViewLibrary_AfterSelect then selects it in the list through selectedfile.
+        /// </summary>
+        private void findinlibrary(string path, FindTypes ft)
+        {
+            string fo = path;
+            if (ft != FindTypes.folder)
+                fo = Common.getfolder(path);
+
+            TreeNode tn = findnode(treeViewLibrary.Nodes, Common.library.findfolder(fo));
+
+            if (tn == null)
+            {
+                Common.showerror("Folder " + fo + " is not in the library!");
+                return;
+            }
+
+            selectedfile.ft = ft;
+            selectedfile.name = path.Substring(fo.Length).TrimStart('\\', '/');
+            tabControlInfo.SelectedTab = tabPageLibrary;
+            treeViewLibrary.SelectedNode = null;
+            treeViewLibrary.SelectedNode = tn;
+            tn.EnsureVisible();
+        }
+
+        private void findInLibrary_Click(object sender, EventArgs e)
+        {
+            string[] mfiles = getselectedfiles();
+            if (mfiles.Length == 0)
+                return;
+
+            findinlibrary(mfiles[0], tabControlInfo.SelectedTab == tabPageImages ?
+                                     FindTypes.imagefile : FindTypes.musicfile);
+        }
+
+        public void displayplaylogcount()
+        {
+            tabPagePlayLog.Text = "Play log (" + listBoxPlayLog.Items.Count + ")";
+        }
+
+        private void listBoxPlayLog_DoubleClick(object sender, EventArgs e)
+        {
+            int ix = listBoxPlayLog.SelectedIndex;
+            if (ix == -1)
+                return;
+
+            // The play log and the player's playlist are index-aligned.
+            axWindowsMediaPlayer1.Ctlcontrols.playItem(axWindowsMediaPlayer1.currentPlaylist[ix]);
+        }
+
+        private void makeplaylist(string[] mfiles)
+        {
+            listBoxPlaylist.Items.Clear();
+            addtoplaylist(mfiles);
+            playnextfile("");
+        }
+
+        private void makeplaylist()
+        {
+            string[] mfiles = getselectedfiles();
+            if (mfiles.Length > 0)
+                makeplaylist(mfiles);
+        }
+
+        private void makePlaylist_Click(object sender, EventArgs e)
+        {
+            makeplaylist();
+        }
+
+        private void addToPlaylist_Click(object sender, EventArgs e)
+        {
+            addtoplaylist(getselectedfiles());
+        }
+
+        private void newPlaylistToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            listBoxPlaylist.Items.Clear();
+            displayplaylistcount();
+        }
+
+        private void openfile(string fpath, MusicLocation mloc)
+        {
+            // An empty path means the user picks the playlist and its location in a dialog.
+            if (fpath == "")
+            {
+                FormChooseFile fcf = new FormChooseFile(FormChooseFile.FileType.playlist);
+
+                if (fcf.ShowDialog() != DialogResult.OK || fcf.comboBoxPath.Text == "")
+                    return;
+
+                fpath = fcf.comboBoxPath.Text;
+                mloc = fcf.mloc;
+            }
+
+            Stream s = Common.getfile(fpath);
+            if (s == null)
+                return;
+
+            XmlDocument xd = new XmlDocument();
+
+            try
+            {
+                xd.Load(s);
+            }
+            catch (XmlException)
+            {
+                Common.showerror("Problem with file " + fpath + "!");
+                return;
+            }
+            finally
+            {
+                s.Close();
+            }
+
+            XmlNodeList xl = xd.DocumentElement.SelectNodes("File");
+            string[] mfiles = new string[xl.Count];
+
+            for (int ix = 0; ix < xl.Count; ix++)
+            {
+                mfiles[ix] = xl[ix].InnerText;
+                if (mloc != null)
+                    mfiles[ix] = mloc.applymappings(mfiles[ix]);
+            }
+
+            makeplaylist(mfiles);
+        }
+
+        private void openPlaylistToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            openfile("", null);
+        }
+
+        private void saveplaylist(string fpath)
+        {
+            XmlDocument xd = new XmlDocument();
+            XmlElement xe = xd.CreateElement("Playlist");
+            xd.AppendChild(xe);
+
+            for (int ix = 0; ix < listBoxPlaylist.Items.Count; ix++)
+                xe.AppendChild(Common.xmlstringelement(xd, "File", listBoxPlaylist.Items[ix].ToString()));
+
+            xd.Save(fpath);
+        }
+
+        private void savePlaylistToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            saveFileDialog1.DefaultExt = "mpl";
+            saveFileDialog1.Filter = "Playlist files *.mpl|*.mpl|All files *.*|*.*";
+
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
+
+            saveplaylist(saveFileDialog1.FileName);
+        }
+
+        private string choosewmpplaylist()
+        {
+            FormChooseFile fcf = new FormChooseFile(FormChooseFile.FileType.wmpplaylist);
+
+            if (fcf.ShowDialog() != DialogResult.OK)
+                return "";
+
+            return fcf.comboBoxPath.Text;
+        }
+
+        private void importplaylist(string name)
+        {
+            WMPLib.IWMPPlaylistArray pa = axWindowsMediaPlayer1.playlistCollection.getByName(name);
+
+            if (pa.count == 0)
+            {
+                Common.showerror("Playlist " + name + " does not exist in WMP!");
+                return;
+            }
+
+            WMPLib.IWMPPlaylist pl = pa.Item(0);
+            string[] mfiles = new string[pl.count];
+
+            for (int ix = 0; ix < pl.count; ix++)
+                mfiles[ix] = pl[ix].sourceURL;
+
+            listBoxPlaylist.Items.Clear();
+            addtoplaylist(mfiles);
+        }
+
+        private void importPlaylistFromWMPToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string name = choosewmpplaylist();
+            if (name != "")
+                importplaylist(name);
+        }
+
+        private void exportplaylist(string name)
+        {
+            if (backgroundWorkerExportPlaylist.IsBusy)
+            {
+                Common.showerror("A previous export activity is still running!");
+                return;
+            }
+
+            string[] mfiles = new string[listBoxPlaylist.Items.Count];
+            listBoxPlaylist.Items.CopyTo(mfiles, 0);
+
+            aExportPlaylist = Common.activities.add("Exporting playlist " + name,
+                                  mfiles.Length, true, backgroundWorkerExportPlaylist);
+            backgroundWorkerExportPlaylist.RunWorkerAsync(new object[] { name, mfiles });
+        }
+
+        private void exportPlaylistToWMPToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string name = choosewmpplaylist();
+            if (name != "")
+                exportplaylist(name);
+        }
+
+        private void backgroundWorkerExportPlaylist_DoWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundWorker bw = (BackgroundWorker)sender;
+            string name = (string)((object[])e.Argument)[0];
+            string[] mfiles = (string[])((object[])e.Argument)[1];
+
+            // A WMP playlist of the same name is replaced.
+            WMPLib.IWMPPlaylistArray pa = Common.axwmp.playlistCollection.getByName(name);
+            WMPLib.IWMPPlaylist pl;
+
+            if (pa.count > 0)
+            {
+                pl = pa.Item(0);
+                pl.clear();
+            }
+            else
+                pl = Common.axwmp.playlistCollection.newPlaylist(name);
+
+            for (int ix = 0; ix < mfiles.Length; ix++)
+            {
+                if (bw.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+
+                WMPLib.IWMPMedia3 media = Common.getfilemedia(Common.putfilecredentials(mfiles[ix]));
+
+                if (media == null)
+                    Common.addtomessages("Problem with file " + mfiles[ix] + "!");
+                else
+                    pl.appendItem(media);
+
+                bw.ReportProgress(ix + 1);
+            }
+        }
+
+        private void backgroundWorkerExportPlaylist_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            setprogressbar(aExportPlaylist.progressBar, aExportPlaylist.progressBar.Maximum, e.ProgressPercentage);
+        }
+
+        private void backgroundWorkerExportPlaylist_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            Common.activities.remove(aExportPlaylist);
+
+            if (e.Cancelled)
+                Common.addtomessages("Exporting playlist canceled!");
+            else
+                Common.addtomessages("Playlist exported to WMP.");
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void importFoldersFromWMPLibraryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            WMPLib.IWMPPlaylist pl = axWindowsMediaPlayer1.mediaCollection.getAll();
+            List<string> lfi = new List<string>();
+
+            // Only local media have folders to add to the library.
+            for (int ix = 0; ix < pl.count; ix++)
+                if (!Common.isfileremote(pl[ix].sourceURL))
+                    lfi.Add(pl[ix].sourceURL);
+
+            addtolibrary(lfi.ToArray());
+        }
+
+        private void showTags_Click(object sender, EventArgs e)
+        {
+            MusicFile[] mmf = Common.library.getmusicfiles(getselectedfiles());
+            if (mmf.Length == 0)
+            {
+                Common.showerror("No library files are selected!");
+                return;
+            }
+
+            new FormTagsEditor(mmf).ShowDialog();
+            // The editor queued the files it saved or renamed; reading them again updates the library.
+            Common.checksmusicfiles();
         }
     }
 }

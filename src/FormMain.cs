@@ -10,6 +10,7 @@ using System.IO;
 using System.Windows.Forms;
 using AxWMPLib;
 using WMPLib;
+using System.Diagnostics;
 
 namespace MusicPlayer
 {
@@ -513,6 +514,110 @@ namespace MusicPlayer
 			graphics.FillRectangle(Brushes.Red, 0, num - size.Height, width, size.Height);
 			graphics.DrawString(text, font, Brushes.Black, new RectangleF(0f, (float)(num - size.Height), (float)width, (float)size.Height));
 			this.formca.pictureBoxCoverArt.Image = bitmap;
+		}
+
+		/// <summary>
+		/// On OK the window state is taken first, so applyoptions keeps the window where it is.
+		/// </summary>
+		private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (new FormOptions().ShowDialog(this) != DialogResult.OK)
+			{
+				return;
+			}
+			this.getoptions(true);
+			Options.save();
+			this.applyoptions();
+		}
+
+		private void helpTopicsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			Help.ShowHelp(this, System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\musicplayer.chm");
+		}
+
+		private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, "About " + Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		private void donateToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			string url = Settings.Default.DonateUrl;
+			if (Common.isfileremote(url))
+			{
+				Process.Start(url);
+			}
+			else
+			{
+				MessageBox.Show("No donation address is set.", "Donate", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
+		}
+
+		private void playlistToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.tabControlInfo.SelectedTab = this.tabPagePlaylist;
+		}
+
+		private void libraryToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.tabControlInfo.SelectedTab = this.tabPageLibrary;
+		}
+
+		private void searchToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.tabControlInfo.SelectedTab = this.tabPageSearch;
+		}
+
+		private void browseToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.tabControlInfo.SelectedTab = this.tabPageBrowse;
+		}
+
+		private void coversToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.tabControlInfo.SelectedTab = this.tabPageCovers;
+		}
+
+		private void currentFileToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.tabControlInfo.SelectedTab = this.tabPageCurrentFile;
+		}
+
+		private void imagesToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.tabControlInfo.SelectedTab = this.tabPageImages;
+		}
+
+		private void missingCoversToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.tabControlInfo.SelectedTab = this.tabPageMissingCovers;
+		}
+
+		private void activitiesToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.tabControlInfo.SelectedTab = this.tabPageActivities;
+		}
+
+		private void playLogToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.tabControlInfo.SelectedTab = this.tabPagePlayLog;
+		}
+
+		/// <summary>
+		/// Image mode starts the music when the option asks for it and nothing is playing.
+		/// </summary>
+		private void imageModeToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (Options.playmusic && this.axWindowsMediaPlayer1.playState != WMPPlayState.wmppsPlaying)
+			{
+				this.playnextfile("");
+			}
+			this.showimagemode();
+		}
+
+		private void fullScreenToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.showfullscreen();
 		}
 
 		private FormCoverArt formca;

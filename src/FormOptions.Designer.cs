@@ -65,10 +65,10 @@ namespace MusicPlayer
             // 
             // textBoxFont
             // 
-            this.textBoxFont.Location = new System.Drawing.Point(230, 12);
+            this.textBoxFont.Location = new System.Drawing.Point(240, 12);
             this.textBoxFont.Name = "textBoxFont";
             this.textBoxFont.ReadOnly = true;
-            this.textBoxFont.Size = new System.Drawing.Size(150, 20);
+            this.textBoxFont.Size = new System.Drawing.Size(140, 20);
             this.textBoxFont.TabIndex = 0;
             // 
             // buttonFont
@@ -88,7 +88,7 @@ namespace MusicPlayer
             // 
             // numericUpDownLoopInterval
             // 
-            this.numericUpDownLoopInterval.Location = new System.Drawing.Point(230, 40);
+            this.numericUpDownLoopInterval.Location = new System.Drawing.Point(240, 40);
             this.numericUpDownLoopInterval.Maximum = new decimal(new int[] { 86400, 0, 0, 0 });
             this.numericUpDownLoopInterval.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.numericUpDownLoopInterval.Name = "numericUpDownLoopInterval";
@@ -104,7 +104,7 @@ namespace MusicPlayer
             // 
             // numericUpDownImageModeOpacity
             // 
-            this.numericUpDownImageModeOpacity.Location = new System.Drawing.Point(230, 68);
+            this.numericUpDownImageModeOpacity.Location = new System.Drawing.Point(240, 68);
             this.numericUpDownImageModeOpacity.Minimum = new decimal(new int[] { 10, 0, 0, 0 });
             this.numericUpDownImageModeOpacity.Name = "numericUpDownImageModeOpacity";
             this.numericUpDownImageModeOpacity.Size = new System.Drawing.Size(80, 20);
@@ -119,7 +119,7 @@ namespace MusicPlayer
             // 
             // numericUpDownMaximumDownloadSpeed
             // 
-            this.numericUpDownMaximumDownloadSpeed.Location = new System.Drawing.Point(230, 96);
+            this.numericUpDownMaximumDownloadSpeed.Location = new System.Drawing.Point(240, 96);
             this.numericUpDownMaximumDownloadSpeed.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
             this.numericUpDownMaximumDownloadSpeed.Name = "numericUpDownMaximumDownloadSpeed";
             this.numericUpDownMaximumDownloadSpeed.Size = new System.Drawing.Size(80, 20);
@@ -133,9 +133,9 @@ namespace MusicPlayer
             // 
             // textBoxCoverFileName
             // 
-            this.textBoxCoverFileName.Location = new System.Drawing.Point(230, 124);
+            this.textBoxCoverFileName.Location = new System.Drawing.Point(240, 124);
             this.textBoxCoverFileName.Name = "textBoxCoverFileName";
-            this.textBoxCoverFileName.Size = new System.Drawing.Size(186, 20);
+            this.textBoxCoverFileName.Size = new System.Drawing.Size(176, 20);
             this.textBoxCoverFileName.TabIndex = 5;
             // 
             // labelFileExtensions
@@ -146,9 +146,9 @@ namespace MusicPlayer
             // 
             // textBoxFileExtensions
             // 
-            this.textBoxFileExtensions.Location = new System.Drawing.Point(230, 152);
+            this.textBoxFileExtensions.Location = new System.Drawing.Point(240, 152);
             this.textBoxFileExtensions.Name = "textBoxFileExtensions";
-            this.textBoxFileExtensions.Size = new System.Drawing.Size(186, 20);
+            this.textBoxFileExtensions.Size = new System.Drawing.Size(176, 20);
             this.textBoxFileExtensions.TabIndex = 6;
             // 
             // checkBoxLoopImages
@@ -162,7 +162,7 @@ namespace MusicPlayer
             // checkBoxImagesRandomOrder
             // 
             this.checkBoxImagesRandomOrder.AutoSize = true;
-            this.checkBoxImagesRandomOrder.Location = new System.Drawing.Point(230, 184);
+            this.checkBoxImagesRandomOrder.Location = new System.Drawing.Point(240, 184);
             this.checkBoxImagesRandomOrder.Name = "checkBoxImagesRandomOrder";
             this.checkBoxImagesRandomOrder.TabIndex = 8;
             this.checkBoxImagesRandomOrder.Text = "Images in random order";
@@ -178,7 +178,7 @@ namespace MusicPlayer
             // checkBoxParentImages
             // 
             this.checkBoxParentImages.AutoSize = true;
-            this.checkBoxParentImages.Location = new System.Drawing.Point(230, 208);
+            this.checkBoxParentImages.Location = new System.Drawing.Point(240, 208);
             this.checkBoxParentImages.Name = "checkBoxParentImages";
             this.checkBoxParentImages.TabIndex = 10;
             this.checkBoxParentImages.Text = "Images of parent folders";
@@ -194,7 +194,7 @@ namespace MusicPlayer
             // checkBoxDisplayFileInfoOverlay
             // 
             this.checkBoxDisplayFileInfoOverlay.AutoSize = true;
-            this.checkBoxDisplayFileInfoOverlay.Location = new System.Drawing.Point(230, 232);
+            this.checkBoxDisplayFileInfoOverlay.Location = new System.Drawing.Point(240, 232);
             this.checkBoxDisplayFileInfoOverlay.Name = "checkBoxDisplayFileInfoOverlay";
             this.checkBoxDisplayFileInfoOverlay.TabIndex = 12;
             this.checkBoxDisplayFileInfoOverlay.Text = "File info in full screen";

@@ -93,7 +93,7 @@ namespace MusicPlayer
             this.dataGridViewTags.Name = "dataGridViewTags";
             this.dataGridViewTags.ReadOnly = true;
             this.dataGridViewTags.RowHeadersVisible = false;
-            this.dataGridViewTags.RowTemplate.Height = 17;
+            this.dataGridViewTags.RowTemplate.Height = 18;
             this.dataGridViewTags.Size = new System.Drawing.Size(678, 295);
             this.dataGridViewTags.TabIndex = 4;
             this.dataGridViewTags.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridViewTags_RowsAdded);

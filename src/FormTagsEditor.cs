@@ -438,6 +438,9 @@ namespace MusicPlayer
                     dtoriginal.Columns.Remove(tagname);
                 }
             }
+            // Mono keeps each grid column on its old table column position until bound again.
+            dataGridViewTags.DataMember = "";
+            dataGridViewTags.DataMember = "Files";
 
             for (int i = 0; i < ftagsel.listBoxTags.Items.Count; ++i)
             {
@@ -528,6 +531,8 @@ namespace MusicPlayer
             // Read-only columns such as File are never changed by paste, delete, track numbers or
             // case fixing.
             if (dataGridViewTags.Columns[vc.ColumnIndex].ReadOnly) return;
+            // An open edit (Mono opens one on a right click) would later write its old text back.
+            dataGridViewTags.EndEdit();
             vc.Value = value;
         }
 
@@ -606,7 +611,7 @@ namespace MusicPlayer
             this.dataGridViewTags.DataSource = this.dataSetTags;
             this.dataGridViewTags.Location = new System.Drawing.Point(0, 28);
             this.dataGridViewTags.Name = "dataGridViewTags";
-            this.dataGridViewTags.RowTemplate.Height = 17;
+            this.dataGridViewTags.RowTemplate.Height = 18;
             this.dataGridViewTags.Size = new System.Drawing.Size(719, 300);
             this.dataGridViewTags.TabIndex = 0;
             // 
@@ -779,6 +784,8 @@ namespace MusicPlayer
             this.toolStripTextBoxFind.BorderStyle = BorderStyle.FixedSingle;
             this.toolStripTextBoxFind.Name = "toolStripTextBoxFind";
             this.toolStripTextBoxFind.Size = new System.Drawing.Size(100, 25);
+            // Mono sizes a tool strip text box by its text, so an empty one would have no width.
+            this.toolStripTextBoxFind.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             this.toolStripTextBoxFind.ToolTipText = "The string to find in the tags";
             this.toolStripTextBoxFind.KeyPress += new KeyPressEventHandler(this.toolStripTextBoxFind_KeyPress);
             // 

@@ -80,12 +80,11 @@ namespace MusicPlayer.Tests
             string fo = TestApp.folder("im");
             Color[] c = { Color.Red, Color.Lime, Color.Blue };
             string[] files = c.Select((x, i) => image(Path.Combine(fo, i + ".png"), x)).ToArray();
-            Options.imagesrandomorder = false;
-            Options.loopimages = true;
             FormMain fm = start();
+            Options.imagesrandomorder = false;
             TestApp.call(fm, "showimages", (object)files);
             ListView lv = TestApp.get<ListView>(fm, "listViewImages");
-            try { TestApp.pump(() => lv.Items.Cast<ListViewItem>().All(i => i.ImageIndex > 2) && fm.picture != null, 5000); } catch { Console.WriteLine("DBG " + string.Join(",", lv.Items.Cast<ListViewItem>().Select(i => i.ImageIndex)) + " pic " + (fm.picture != null) + " tab " + TestApp.get<TabControl>(fm, "tabControlInfo").SelectedTab.Text + " msgs " + string.Join("|", TestApp.messages)+ TestApp.get<RichTextBox>(fm, "richTextBoxMessages").Text); throw; }
+            TestApp.pump(() => lv.Items.Cast<ListViewItem>().All(i => i.ImageIndex > 2) && fm.picture != null);
             Assert.True(near(fm.picture, 5, 5, Color.Red));
             TestApp.click(fm, "timerLoopImages_Tick");
             TestApp.pump(() => near(fm.picture, 5, 5, Color.Lime));
@@ -112,7 +111,6 @@ namespace MusicPlayer.Tests
             Assert.True(Options.loopimages);
             TestApp.call(ca, "FormCoverArt_KeyDown", ca, new KeyEventArgs(Keys.Escape));
             Assert.False(ca.Visible);
-            Options.imagesrandomorder = true;
             TestApp.stop(fm);
         }
 
@@ -121,7 +119,6 @@ namespace MusicPlayer.Tests
         {
             string fo = TestApp.folder("hist");
             string[] files = Enumerable.Range(0, 5).Select(i => image(Path.Combine(fo, i + ".png"), Color.Gray)).ToArray();
-            Options.imagesrandomorder = true;
             FormMain fm = start();
             TestApp.call(fm, "showimages", (object)files);
             Func<int> ix = () => TestApp.get<int>(fm, "ixcurrentimage");

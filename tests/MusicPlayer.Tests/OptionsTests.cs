@@ -87,7 +87,7 @@ namespace MusicPlayer.Tests
             FormMain fm = TestApp.start();
             TestApp.click(fm, "aboutToolStripMenuItem_Click");
             TestApp.click(fm, "donateToolStripMenuItem_Click");
-            Assert.Equal(new[] { Application.ProductName + " " + Application.ProductVersion, "No donation address is set." }, TestApp.messages);
+            Assert.Equal(new[] { "Music Player 1.0.0", "No donation address is set." }, TestApp.messages);
             TestApp.stop(fm);
         }
 

@@ -167,7 +167,7 @@ namespace MusicPlayer.Tests
         [Fact]
         public void SelectTagsAddsRemovesAndOrdersColumns()
         {
-            FormMain fm = library(TestApp.mp3(TestApp.folder("tagssel") + "/a.mp3", 1, "WM/Year", "1999"));
+            FormMain fm = library(TestApp.mp3(TestApp.folder("tagssel") + "/a.mp3", 1, "WM/Year", "1999", "Title", "t"));
             var want = Options.tags.Where(t => t != "WM/Genre").ToList();
             want.Insert(want.Count - 1, "WM/Year");
             string year = null;
@@ -182,9 +182,9 @@ namespace MusicPlayer.Tests
                     TestApp.click(ts, "buttonUp_Click");
                     TestApp.get<Button>(ts, "buttonOK").PerformClick();
                 });
-                year = cell(te, 0, "WM/Year").Value.ToString();
+                year = cell(te, 0, "WM/Year").Value + "/" + cell(te, 0, "Title").Value;
             });
-            Assert.Equal("1999", year);
+            Assert.Equal("1999/t", year);
             Assert.Equal(want, Options.tags);
             TestApp.stop(fm);
         }
