@@ -506,6 +506,7 @@ namespace MusicPlayer
             this.toolStripPlaylistTextBoxFind.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.toolStripPlaylistTextBoxFind.Name = "toolStripPlaylistTextBoxFind";
             this.toolStripPlaylistTextBoxFind.Size = new System.Drawing.Size(100, 25);
+            this.toolStripPlaylistTextBoxFind.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             this.toolStripPlaylistTextBoxFind.ToolTipText = "String to find in the playlist file paths";
             this.toolStripPlaylistTextBoxFind.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.toolStripPlaylistTextBoxFind_KeyPress);
             // 

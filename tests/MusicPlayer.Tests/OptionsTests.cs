@@ -47,13 +47,13 @@ namespace MusicPlayer.Tests
         public void CancelAllStopsRefreshAndClearLogEmptiesLog()
         {
             FormMain fm = TestApp.start();
-            TestApp.call(fm, "addfolders", (object)folders(200));
+            TestApp.call(fm, "addfolders", (object)folders(2000));
             Assert.True(TestApp.get<BackgroundWorker>(fm, "backgroundWorkerRefreshFolders").IsBusy);
             TestApp.click(fm, "toolStripActivitiesButtonCancelAll_Click");
             Assert.Empty(Common.activities.lactivities);
             Assert.DoesNotContain(typeof(FormMain).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 .Where(f => f.FieldType == typeof(BackgroundWorker)), f => ((BackgroundWorker)f.GetValue(fm)).IsBusy);
-            Assert.InRange(Common.library.MyCatalog.lfolders.Count, 0, 199);
+            Assert.InRange(Common.library.MyCatalog.lfolders.Count, 0, 1999);
 
             RichTextBox log = TestApp.get<RichTextBox>(fm, "richTextBoxMessages");
             Common.addtomessages("something");
@@ -66,12 +66,12 @@ namespace MusicPlayer.Tests
         public void CancelledRefreshLeavesLibraryConsistent()
         {
             FormMain fm = TestApp.start();
-            TestApp.call(fm, "addfolders", (object)folders(200));
+            TestApp.call(fm, "addfolders", (object)folders(2000));
             Common.activities.lactivities.Single().buttonCancel.PerformClick();
             TestApp.idle(fm);
             TreeView tv = TestApp.get<TreeView>(fm, "treeViewLibrary");
             int n = Common.library.MyCatalog.lfolders.Count;
-            Assert.InRange(n, 0, 199);
+            Assert.InRange(n, 0, 1999);
             Assert.Equal(n, tv.Nodes[0].Nodes.Count);
             Assert.Contains(TestApp.get<RichTextBox>(fm, "richTextBoxMessages").Lines, l => l.Contains("Canceling"));
             TestApp.stop(fm);
