@@ -1647,7 +1647,8 @@ namespace MusicPlayer
                 return;
             }
 
-            new FormTagsEditor(mmf).ShowDialog();
+            using (FormTagsEditor fte = new FormTagsEditor(mmf))
+                fte.ShowDialog();
             // The editor queued the files it saved or renamed; reading them again updates the library.
             Common.checksmusicfiles();
         }
