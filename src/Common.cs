@@ -252,32 +252,34 @@ namespace MusicPlayer
             return t;
         }
 
-        static void checks(int count, int max, BackgroundWorker bw, ref Activity a, string name)
+        // Starts the worker when its stack has work and it is idle; the started activity, else a.
+        static Activity checks(int count, int max, BackgroundWorker bw, Activity a, string name)
         {
             if (count == 0 || bw.IsBusy)
-                return;
+                return a;
             a = activities.add(name, max, true, bw);
             bw.RunWorkerAsync();
+            return a;
         }
 
         public static void checksimages()
         {
-            checks(simages.Count, brsimages, formmain.backgroundWorkerGetImages, ref formmain.aGetImages, "Retrieving images");
+            formmain.aGetImages = checks(simages.Count, brsimages, formmain.backgroundWorkerGetImages, formmain.aGetImages, "Retrieving images");
         }
 
         public static void checkscovers()
         {
-            checks(scovers.Count, brscovers, formmain.backgroundWorkerGetCovers, ref formmain.aGetCovers, "Retrieving covers");
+            formmain.aGetCovers = checks(scovers.Count, brscovers, formmain.backgroundWorkerGetCovers, formmain.aGetCovers, "Retrieving covers");
         }
 
         public static void checksbrowsecovers()
         {
-            checks(sbrowsecovers.Count, brsbrowsecovers, formmain.backgroundWorkerGetBrowseCovers, ref formmain.aGetBrowseCovers, "Retrieving group covers");
+            formmain.aGetBrowseCovers = checks(sbrowsecovers.Count, brsbrowsecovers, formmain.backgroundWorkerGetBrowseCovers, formmain.aGetBrowseCovers, "Retrieving group covers");
         }
 
         public static void checksmusicfiles()
         {
-            checks(smusicfiles.Count, brsmusicfiles, formmain.backgroundWorkerGetTags, ref formmain.aGetTags, "Reading tags");
+            formmain.aGetTags = checks(smusicfiles.Count, brsmusicfiles, formmain.backgroundWorkerGetTags, formmain.aGetTags, "Reading tags");
         }
 
         public static void stopbackgroundworker(BackgroundWorker bw)

@@ -17,12 +17,7 @@ namespace AxWMPLib
     public class _WMPOCXEvents_KeyDownEvent
     {
         public short nKeyCode;
-        public short nShiftState;
-        public _WMPOCXEvents_KeyDownEvent(short nKeyCode, short nShiftState)
-        {
-            this.nKeyCode = nKeyCode;
-            this.nShiftState = nShiftState;
-        }
+        public _WMPOCXEvents_KeyDownEvent(short nKeyCode) { this.nKeyCode = nKeyCode; }
     }
 
     public delegate void _WMPOCXEvents_PlayStateChangeEventHandler(object sender, _WMPOCXEvents_PlayStateChangeEvent e);
@@ -53,11 +48,6 @@ namespace AxWMPLib
         public IWMPControls Ctlcontrols { get { return this; } }
         public WMPPlayState playState { get { return state; } }
         public bool fullScreen { get; set; }
-        public string URL
-        {
-            get { return currentMedia == null ? "" : currentMedia.sourceURL; }
-            set { currentPlaylist.clear(); currentPlaylist.appendItem(newMedia(value)); play(); }
-        }
 
         private MediaStore library
         {
@@ -95,12 +85,6 @@ namespace AxWMPLib
             setstate(WMPPlayState.wmppsPlaying);
         }
 
-        public void play()
-        {
-            if (currentMedia != null) playItem(currentMedia);
-            else if (currentPlaylist.count > 0) playItem(currentPlaylist[0]);
-        }
-
         public void stop()
         {
             timer.Stop();
@@ -132,7 +116,7 @@ namespace AxWMPLib
         {
             base.OnKeyDown(e);
             if (KeyDownEvent != null)
-                KeyDownEvent(this, new _WMPOCXEvents_KeyDownEvent((short)e.KeyCode, (short)((int)e.Modifiers >> 16)));
+                KeyDownEvent(this, new _WMPOCXEvents_KeyDownEvent((short)e.KeyCode));
         }
 
         protected override bool IsInputKey(Keys keyData) { return true; }

@@ -20,7 +20,7 @@ namespace WMPLib
     public interface IWMPMedia
     {
         string sourceURL { get; }
-        string name { get; set; }
+        string name { get; }
         double duration { get; }
         string durationString { get; }
         int attributeCount { get; }
@@ -111,11 +111,7 @@ namespace WMPLib
             using (WebClient wc = new WebClient())
             {
                 if (u.UserInfo != "")
-                {
-                    string[] ui = Uri.UnescapeDataString(u.UserInfo).Split(new char[] { ':' }, 2);
-                    wc.Credentials = new NetworkCredential(ui[0], ui.Length > 1 ? ui[1] : "");
                     wc.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(Uri.UnescapeDataString(u.UserInfo)));
-                }
                 wc.DownloadFile(u.GetComponents(UriComponents.AbsoluteUri & ~UriComponents.UserInfo, UriFormat.UriEscaped), tmp);
             }
             return tmp;
@@ -129,7 +125,7 @@ namespace WMPLib
         }
 
         public string sourceURL { get; private set; }
-        public string name { get; set; }
+        public string name { get; private set; }
         public double duration { get; private set; }
         public string durationString
         {
@@ -186,7 +182,7 @@ namespace WMPLib
 
     public interface IWMPPlaylist
     {
-        string name { get; set; }
+        string name { get; }
         int count { get; }
         IWMPMedia this[int lIndex] { get; }
         void appendItem(IWMPMedia pIWMPMedia);
@@ -198,7 +194,7 @@ namespace WMPLib
         internal readonly List<IWMPMedia> items = new List<IWMPMedia>();
         internal Action changed;
         public Playlist(string name) { this.name = name; }
-        public string name { get; set; }
+        public string name { get; private set; }
         public int count { get { return items.Count; } }
         public IWMPMedia this[int lIndex] { get { return items[lIndex]; } }
         public void appendItem(IWMPMedia pIWMPMedia) { items.Add(pIWMPMedia); if (changed != null) changed(); }
@@ -229,12 +225,10 @@ namespace WMPLib
     public interface IWMPMediaCollection
     {
         IWMPPlaylist getAll();
-        IWMPMedia add(string bstrURL);
     }
 
     public interface IWMPControls
     {
-        void play();
         void stop();
         void next();
         void previous();
@@ -336,14 +330,6 @@ namespace WMPLib
                 if (m != null) all.items.Add(m);
             }
             return all;
-        }
-
-        public IWMPMedia add(string bstrURL)
-        {
-            IWMPMedia m = newmedia(bstrURL);
-            addurl(bstrURL);
-            save();
-            return m;
         }
     }
 }

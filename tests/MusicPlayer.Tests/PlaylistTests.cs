@@ -171,7 +171,7 @@ namespace MusicPlayer.Tests
             TestApp.call(fm, "importplaylist", "mine");
             Assert.Equal(new[] { f[2], f[0] }, items(fm, "listBoxPlaylist"));
 
-            Common.axwmp.mediaCollection.add(g);
+            Common.axwmp.Ctlcontrols.playItem(Common.axwmp.newMedia(g)); // played media join the WMP library
             TestApp.click(fm, "importFoldersFromWMPLibraryToolStripMenuItem_Click");
             TestApp.idle(fm);
             Assert.NotNull(Common.library.findfolder(fo2));
