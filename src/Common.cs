@@ -26,7 +26,7 @@ namespace MusicPlayer
         public static string errorlist = "";
         static string exefolder = Path.GetDirectoryName(Application.ExecutablePath);
         public static string fpathmycatalog = exefolder + "\\My Catalog.mct";
-        public static string fpathplaceholder = exefolder + "\\placeholder.png";
+        public static string fpathplaceholder = Path.Combine(exefolder, "placeholder.png");
         public static string fpathmissing = fpathplaceholder;
         public static Stack<MusicFile> smusicfiles = new Stack<MusicFile>();
         public static Stack<BWobjectGetImages> simages = new Stack<BWobjectGetImages>();

@@ -410,7 +410,9 @@ namespace MusicPlayer
 			try
 			{
 				// The file is always written as JPEG, whatever extension was chosen.
-				bm.Save(fpath,System.Drawing.Imaging.ImageFormat.Jpeg);
+				// A stream keeps Mono's path mapping, which its GDI+ file save does not apply.
+				using(System.IO.FileStream fs=new System.IO.FileStream(fpath,System.IO.FileMode.Create))
+					bm.Save(fs,System.Drawing.Imaging.ImageFormat.Jpeg);
 			}
 			catch(Exception ex)
 			{

@@ -29,7 +29,7 @@ namespace MusicPlayer.Tests
         public void FileOnCommandLine()
         {
             string fo = TestApp.folder("args");
-            string[] files = { TestApp.mp3(Path.Combine(fo, "a.mp3"), 1, "Title", "A"), TestApp.mp3(Path.Combine(fo, "b.mp3"), 1, "Title", "B") };
+            string[] files = { TestApp.mp3(Path.Combine(fo, "a.mp3"), 30, "Title", "A"), TestApp.mp3(Path.Combine(fo, "b.mp3"), 30, "Title", "B") };
             string mpl = Path.Combine(fo, "list.mpl");
             writelist(mpl, files);
             FormMain fm = TestApp.start(mpl);

@@ -8,25 +8,6 @@ namespace MusicPlayer.Tests
 {
     public class TagsEditorTests
     {
-        // Runs act on the modal form T once open() shows it, then closes it if act did not.
-        static void modal<T>(Action open, Action<T> act) where T : Form
-        {
-            Exception err = null;
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                t.Stop();
-                try { act(f); } catch (Exception ex) { err = ex; }
-                if (f.Visible && f.DialogResult == DialogResult.None) f.Close();
-            };
-            t.Start();
-            open();
-            t.Dispose();
-            if (err != null) throw err;
-        }
-
         // The files' folder goes into the library and is selected on the Library tab.
         static FormMain library(params string[] files)
         {
@@ -41,7 +22,7 @@ namespace MusicPlayer.Tests
 
         static void editor(FormMain fm, Action<FormTagsEditor> act)
         {
-            modal(() => TestApp.click(fm, "showTags_Click"), act);
+            TestApp.modal(() => TestApp.click(fm, "showTags_Click"), act);
             TestApp.idle(fm);
         }
 
@@ -53,7 +34,7 @@ namespace MusicPlayer.Tests
         static void patterns(FormTagsEditor te, string button, string pattern)
         {
             te.dataGridViewTags.Rows[0].Selected = true;
-            modal<FormTagPatterns>(() => TestApp.click(te, button), fp =>
+            TestApp.modal<FormTagPatterns>(() => TestApp.click(te, button), fp =>
             {
                 TestApp.get<ComboBox>(fp, "comboBoxPattern").Text = pattern;
                 TestApp.call(fp, "save");
@@ -173,7 +154,7 @@ namespace MusicPlayer.Tests
             string year = null;
             editor(fm, te =>
             {
-                modal<FormTagSelection>(() => TestApp.click(te, "selectTagsToolStripMenuItem_Click"), ts =>
+                TestApp.modal<FormTagSelection>(() => TestApp.click(te, "selectTagsToolStripMenuItem_Click"), ts =>
                 {
                     ts.listBoxTags.SelectedItem = "WM/Genre";
                     TestApp.click(ts, "buttonRemove_Click");

@@ -97,6 +97,25 @@ namespace MusicPlayer.Tests
                 .All(f => !((BackgroundWorker)f.GetValue(fm)).IsBusy), 60000);
         }
 
+        // Runs act on the modal form T once open() shows it, then closes it if act did not.
+        public static void modal<T>(Action open, Action<T> act) where T : Form
+        {
+            Exception err = null;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop();
+                try { act(f); } catch (Exception ex) { err = ex; }
+                if (f.Visible && f.DialogResult == DialogResult.None) f.Close();
+            };
+            t.Start();
+            open();
+            t.Dispose();
+            if (err != null) throw err;
+        }
+
         public static object call(object o, string method, params object[] args)
         {
             MethodInfo mi = o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
