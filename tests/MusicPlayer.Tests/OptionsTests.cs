@@ -47,7 +47,7 @@ namespace MusicPlayer.Tests
         public void CancelAllStopsRefreshAndClearLogEmptiesLog()
         {
             FormMain fm = TestApp.start();
-            TestApp.call(fm, "addfolders", (object)folders(2000));
+            TestApp.call(fm, "addfolders", (object)folders(20));
             Assert.True(TestApp.get<BackgroundWorker>(fm, "backgroundWorkerRefreshFolders").IsBusy);
             TestApp.click(fm, "toolStripActivitiesButtonCancelAll_Click");
             Assert.Empty(Common.activities.lactivities);
@@ -66,12 +66,17 @@ namespace MusicPlayer.Tests
         public void CancelledRefreshLeavesLibraryConsistent()
         {
             FormMain fm = TestApp.start();
-            TestApp.call(fm, "addfolders", (object)folders(2000));
+            // The pool threads are held, and the refresh worker queued behind them, until the cancel.
+            System.Threading.ManualResetEvent hold = new System.Threading.ManualResetEvent(false);
+            for (int i = 0; i < 100; i++)
+                System.Threading.ThreadPool.QueueUserWorkItem(o => hold.WaitOne());
+            TestApp.call(fm, "addfolders", (object)folders(20));
             Common.activities.lactivities.Single().buttonCancel.PerformClick();
+            hold.Set();
             TestApp.idle(fm);
             TreeView tv = TestApp.get<TreeView>(fm, "treeViewLibrary");
             int n = Common.library.MyCatalog.lfolders.Count;
-            Assert.InRange(n, 0, 1999);
+            Assert.Equal(0, n);
             Assert.Equal(n, tv.Nodes[0].Nodes.Count);
             Assert.Contains(TestApp.get<RichTextBox>(fm, "richTextBoxMessages").Lines, l => l.Contains("Canceling"));
             TestApp.stop(fm);
