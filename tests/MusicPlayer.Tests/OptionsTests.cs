@@ -47,13 +47,15 @@ namespace MusicPlayer.Tests
         public void CancelAllStopsRefreshAndClearLogEmptiesLog()
         {
             FormMain fm = TestApp.start();
-            TestApp.call(fm, "addfolders", (object)folders(20));
-            Assert.True(TestApp.get<BackgroundWorker>(fm, "backgroundWorkerRefreshFolders").IsBusy);
-            TestApp.click(fm, "toolStripActivitiesButtonCancelAll_Click");
+            cancelrefresh(fm, () =>
+            {
+                Assert.True(TestApp.get<BackgroundWorker>(fm, "backgroundWorkerRefreshFolders").IsBusy);
+                TestApp.click(fm, "toolStripActivitiesButtonCancelAll_Click");
+            });
             Assert.Empty(Common.activities.lactivities);
             Assert.DoesNotContain(typeof(FormMain).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 .Where(f => f.FieldType == typeof(BackgroundWorker)), f => ((BackgroundWorker)f.GetValue(fm)).IsBusy);
-            Assert.InRange(Common.library.MyCatalog.lfolders.Count, 0, 1999);
+            Assert.Empty(Common.library.MyCatalog.lfolders);
 
             RichTextBox log = TestApp.get<RichTextBox>(fm, "richTextBoxMessages");
             Common.addtomessages("something");
@@ -66,14 +68,7 @@ namespace MusicPlayer.Tests
         public void CancelledRefreshLeavesLibraryConsistent()
         {
             FormMain fm = TestApp.start();
-            // The pool threads are held, and the refresh worker queued behind them, until the cancel.
-            System.Threading.ManualResetEvent hold = new System.Threading.ManualResetEvent(false);
-            for (int i = 0; i < 100; i++)
-                System.Threading.ThreadPool.QueueUserWorkItem(o => hold.WaitOne());
-            TestApp.call(fm, "addfolders", (object)folders(20));
-            Common.activities.lactivities.Single().buttonCancel.PerformClick();
-            hold.Set();
-            TestApp.idle(fm);
+            cancelrefresh(fm, () => Common.activities.lactivities.Single().buttonCancel.PerformClick());
             TreeView tv = TestApp.get<TreeView>(fm, "treeViewLibrary");
             int n = Common.library.MyCatalog.lfolders.Count;
             Assert.Equal(0, n);
@@ -104,6 +99,21 @@ namespace MusicPlayer.Tests
         }
 
         /// <summary>Many small folders, so a refresh of them runs long enough to be cancelled.</summary>
+        /// <summary>
+        /// Adds folders while the pool threads are held, so the refresh worker waits behind them
+        /// until cancel has run and then stops before its first folder.
+        /// </summary>
+        private static void cancelrefresh(FormMain fm, Action cancel)
+        {
+            System.Threading.ManualResetEvent hold = new System.Threading.ManualResetEvent(false);
+            for (int i = 0; i < 100; i++)
+                System.Threading.ThreadPool.QueueUserWorkItem(o => hold.WaitOne());
+            TestApp.call(fm, "addfolders", (object)folders(20));
+            new System.Threading.Thread(() => { System.Threading.Thread.Sleep(500); hold.Set(); }).Start();
+            cancel();
+            TestApp.idle(fm);
+        }
+
         private static string[] folders(int count)
         {
             string root = TestApp.folder("many");
