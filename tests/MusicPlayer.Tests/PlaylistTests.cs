@@ -164,14 +164,13 @@ namespace MusicPlayer.Tests
         {
             FormMain fm = library(out string[] f, 1, 1, 1);
             string fo2 = TestApp.folder("wmp"), g = TestApp.mp3(Path.Combine(fo2, "g.mp3"), 1);
-            TestApp.call(fm, "addtoplaylist", (object)new[] { f[2], f[0] });
+            TestApp.call(fm, "addtoplaylist", (object)new[] { f[2], g }); // media of a stored playlist join the WMP library
             TestApp.call(fm, "exportplaylist", "mine");
             TestApp.idle(fm);
             TestApp.click(fm, "newPlaylistToolStripMenuItem_Click");
             TestApp.call(fm, "importplaylist", "mine");
-            Assert.Equal(new[] { f[2], f[0] }, items(fm, "listBoxPlaylist"));
+            Assert.Equal(new[] { f[2], g }, items(fm, "listBoxPlaylist"));
 
-            Common.axwmp.Ctlcontrols.playItem(Common.axwmp.newMedia(g)); // played media join the WMP library
             TestApp.click(fm, "importFoldersFromWMPLibraryToolStripMenuItem_Click");
             TestApp.idle(fm);
             Assert.NotNull(Common.library.findfolder(fo2));
