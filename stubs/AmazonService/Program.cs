@@ -113,7 +113,6 @@ namespace AmazonService
 
             w.WriteStartElement("Items");
             w.WriteStartElement("Request");
-            w.WriteElementString("IsValid", "True");
             if (error != null)
             {
                 w.WriteStartElement("Errors");
@@ -123,8 +122,6 @@ namespace AmazonService
                 w.WriteEndElement();
             }
             w.WriteEndElement();
-            w.WriteElementString("TotalResults", found.Count.ToString());
-            w.WriteElementString("TotalPages", ((found.Count + pagesize - 1) / pagesize).ToString());
             if (error == null)
                 foreach (XmlElement i in found.Skip((page - 1) * pagesize).Take(pagesize))
                     writeitem(w, i);
@@ -135,7 +132,6 @@ namespace AmazonService
         {
             string asin = i.GetAttribute("ASIN");
             w.WriteStartElement("Item");
-            w.WriteElementString("ASIN", asin);
             w.WriteElementString("DetailPageURL", root + "detail/" + asin);
             foreach (string size in new[] { "Medium", "Large" })
             {
