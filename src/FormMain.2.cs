@@ -113,10 +113,13 @@ namespace MusicPlayer
 
         /// <summary>
         /// Hides the main form while the image form is shown modally, then shows it again and
-        /// rereads the options.
+        /// rereads the options. Starts the music first when the option asks for it and nothing
+        /// is playing.
         /// </summary>
         private void showimagemode()
         {
+            if (Options.playmusic && axWindowsMediaPlayer1.playState != WMPLib.WMPPlayState.wmppsPlaying)
+                playnextfile("");
             putimageinpicturebox(picture, formim.pictureBoxImage);
             this.Hide();
             formim.ShowDialog();
@@ -1012,7 +1015,7 @@ namespace MusicPlayer
                         // parsed is shown as stored.
                         double dd = Convert.ToDouble(sDuration);
                         sDuration = string.Format("{0}:{1:00}",
-                            Math.Floor(dd / 60), dd % 60);
+                            Math.Floor(dd / 60), Math.Floor(dd % 60));
                     }
                     catch { }
 

@@ -464,6 +464,8 @@ namespace MusicPlayer
     /// </summary>
     private void linkLabelBrowse_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
+      // Mono's LinkLabel fails on losing the focus once its focused link is gone, so it leaves first.
+      listViewBrowse.Focus();
       objbrowselist = e.Link.LinkData;
       linkbrowse = e.Link;
       for (int i = 0; i < linkLabelBrowse.Links.Count; i++)

@@ -603,15 +603,8 @@ namespace MusicPlayer
 			this.tabControlInfo.SelectedTab = this.tabPagePlayLog;
 		}
 
-		/// <summary>
-		/// Image mode starts the music when the option asks for it and nothing is playing.
-		/// </summary>
 		private void imageModeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (Options.playmusic && this.axWindowsMediaPlayer1.playState != WMPPlayState.wmppsPlaying)
-			{
-				this.playnextfile("");
-			}
 			this.showimagemode();
 		}
 

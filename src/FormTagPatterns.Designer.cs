@@ -93,6 +93,7 @@ namespace MusicPlayer
             this.dataGridViewTags.Name = "dataGridViewTags";
             this.dataGridViewTags.ReadOnly = true;
             this.dataGridViewTags.RowHeadersVisible = false;
+            // 18, not 17: at 17 Mono draws no text in the cells.
             this.dataGridViewTags.RowTemplate.Height = 18;
             this.dataGridViewTags.Size = new System.Drawing.Size(678, 295);
             this.dataGridViewTags.TabIndex = 4;

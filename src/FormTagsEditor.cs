@@ -611,6 +611,7 @@ namespace MusicPlayer
             this.dataGridViewTags.DataSource = this.dataSetTags;
             this.dataGridViewTags.Location = new System.Drawing.Point(0, 28);
             this.dataGridViewTags.Name = "dataGridViewTags";
+            // 18, not 17: at 17 Mono draws no text in the cells.
             this.dataGridViewTags.RowTemplate.Height = 18;
             this.dataGridViewTags.Size = new System.Drawing.Size(719, 300);
             this.dataGridViewTags.TabIndex = 0;

@@ -100,9 +100,7 @@ namespace MusicPlayer
                 {
                     if ((File.GetAttributes(files[i]) & FileAttributes.Hidden) != 0)
                         continue;
-                    // The child path is built with a backslash, so children of a path using '/'
-                    // get mixed separators.
-                    MusicFolder mf = new MusicFolder(path + "\\" + Path.GetFileName(files[i]), this, this.catalog);
+                    MusicFolder mf = new MusicFolder(getabsolutepath(Path.GetFileName(files[i])), this, this.catalog);
                     lfolders.Add(mf);
                 }
         }

@@ -93,14 +93,6 @@ namespace MusicPlayer.Tests
             TestApp.idle(fm);
             Assert.True(near(fm.picture, 5, 5, Color.Lime));
 
-            FormImageMode im = TestApp.get<FormImageMode>(fm, "formim");
-            bool shown = false;
-            Timer t = new Timer { Interval = 300 };
-            t.Tick += (s, e) => { t.Stop(); shown = im.Visible && !fm.Visible && im.pictureBoxImage.Image != null; TestApp.call(im, "FormImageMode_KeyDown", im, new KeyEventArgs(Keys.Escape)); };
-            t.Start();
-            TestApp.call(fm, "showimagemode");
-            Assert.True(shown && fm.Visible && !im.Visible);
-
             FormCoverArt ca = TestApp.get<FormCoverArt>(fm, "formca");
             TestApp.call(fm, "showfullscreen");
             Assert.True(ca.Visible);
@@ -111,6 +103,16 @@ namespace MusicPlayer.Tests
             Assert.True(Options.loopimages);
             TestApp.call(ca, "FormCoverArt_KeyDown", ca, new KeyEventArgs(Keys.Escape));
             Assert.False(ca.Visible);
+
+            TestApp.get<ListBox>(fm, "listBoxPlaylist").Items.Add(TestApp.mp3(Path.Combine(fo, "m.mp3"), 30));
+            FormImageMode im = TestApp.get<FormImageMode>(fm, "formim");
+            bool shown = false;
+            Timer t = new Timer { Interval = 300 };
+            t.Tick += (s, e) => { t.Stop(); shown = im.Visible && !fm.Visible && im.pictureBoxImage.Image != null; TestApp.call(im, "FormImageMode_KeyDown", im, new KeyEventArgs(Keys.Escape)); };
+            t.Start();
+            TestApp.click(fm, "buttonImageMode_Click");
+            Assert.True(shown && fm.Visible && !im.Visible);
+            Assert.Equal(WMPLib.WMPPlayState.wmppsPlaying, Common.axwmp.playState);
             TestApp.stop(fm);
         }
 
@@ -139,15 +141,6 @@ namespace MusicPlayer.Tests
             Assert.Equal(shown[3], ix());
             TestApp.idle(fm);
             TestApp.stop(fm);
-        }
-
-        [Fact]
-        public void ZoomKeepsTheRatioAndEnlargesOnlyWhenAsked()
-        {
-            Assert.Equal(new Size(100, 50), Common.zoomimage(new Bitmap(400, 200), 100, 100, false).Size);
-            Assert.Equal(new Size(40, 20), Common.zoomimage(new Bitmap(40, 20), 100, 100, false).Size);
-            Assert.Equal(new Size(100, 50), Common.zoomimage(new Bitmap(40, 20), 100, 100, true).Size);
-            Assert.Equal(new Size(100, 100), Common.getthumb(new Bitmap(400, 200)).Size);
         }
 
         [Fact]

@@ -48,25 +48,26 @@ namespace MusicPlayer.Tests
         {
             string fo = TestApp.folder("lib"), album = Path.Combine(fo, "Album");
             Directory.CreateDirectory(album);
-            TestApp.mp3(Path.Combine(album, "a.mp3"), 3, "Title", "A");
+            // The frames come a little short of the seconds asked (119.7 s here); whole seconds show.
+            TestApp.mp3(Path.Combine(album, "a.mp3"), 120, "Title", "A");
             TestApp.mp3(Path.Combine(album, "b.mp3"), 1, "Title", "B");
             FormMain fm = startwithfolders(fo);
             select(fm, tree(fm).Nodes[0].Nodes[0].Nodes[0]);
             Assert.Equal("Album (2)", tree(fm).SelectedNode.Text);
-            Assert.Equal(new[] { "a.mp3", "0:03", "128" }, row(fm, "a.mp3"));
+            Assert.Equal(new[] { "a.mp3", "1:59", "128" }, row(fm, "a.mp3"));
 
             TestApp.mp3(Path.Combine(album, "c.mp3"), 2);
             TestApp.click(fm, "toolStripLibraryButtonRefresh_Click");
             TestApp.idle(fm);
             Assert.Equal("My Catalog (3)", tree(fm).Nodes[0].Text);
-            Assert.Equal(new[] { "c.mp3", "0:02", "128" }, row(fm, "c.mp3"));
+            Assert.Equal(new[] { "c.mp3", "0:01", "128" }, row(fm, "c.mp3"));
+            TestApp.call(fm, "findinlibrary", Path.Combine(album, "b.mp3"), FormMain.FindTypes.musicfile);
+            Assert.Equal("Album (3)", tree(fm).SelectedNode.Text);
+            Assert.True(item(fm, "b.mp3").Selected);
             TestApp.stop(fm);
 
             fm = TestApp.open();
             Assert.Equal("My Catalog (3)", tree(fm).Nodes[0].Text);
-            TestApp.call(fm, "findinlibrary", Path.Combine(album, "b.mp3"), FormMain.FindTypes.musicfile);
-            Assert.Equal("Album (3)", tree(fm).SelectedNode.Text);
-            Assert.True(item(fm, "b.mp3").Selected);
 
             string second = Path.Combine(TestApp.dir, "second.mct");
             new MusicCatalog(second).save();

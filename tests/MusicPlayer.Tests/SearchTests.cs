@@ -62,6 +62,14 @@ namespace MusicPlayer.Tests
             lv.Items[0].Selected = true;
             TestApp.click(fm, "listViewBrowse_DoubleClick");
             Assert.Equal("One (2)", lv.Items[0].Text);
+            LinkLabel ll = TestApp.get<LinkLabel>(fm, "linkLabelBrowse");
+            ll.Focus();
+            TestApp.call(fm, "linkLabelBrowse_LinkClicked", ll, new LinkLabelLinkClickedEventArgs(ll.Links[0]));
+            lv.Focus();
+            TestApp.idle(fm);
+            Assert.Equal(new[] { "X (2)", "Y (1)" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text));
+            lv.Items[0].Selected = true;
+            TestApp.click(fm, "listViewBrowse_DoubleClick");
             lv.Items[0].Selected = true;
             TestApp.click(fm, "listViewBrowse_DoubleClick");
             Assert.Equal(new[] { f[0], f[1] }, PlaylistTests.items(fm, "listBoxSearch").OrderBy(s => s));

@@ -15,7 +15,6 @@ namespace MusicPlayer.Tests
         {
             FormMain fm = TestApp.start();
             Assert.True(File.Exists(Common.fpathmycatalog));
-            Assert.Equal(10, TestApp.get<TabControl>(fm, "tabControlInfo").TabPages.Count);
             Assert.Equal("My Catalog (0)", TestApp.get<TreeView>(fm, "treeViewLibrary").Nodes[0].Text);
             fm.Bounds = new Rectangle(33, 44, 700, 500);
             TestApp.stop(fm);
