@@ -124,6 +124,14 @@ namespace MusicPlayer
             sp.Controls.Remove(a.labelName);
             sp.Controls.Remove(a.progressBar);
             sp.Controls.Remove(a.buttonCancel);
+            // A counted row's bold font is its own; the regular one is the shared Options.font.
+            if (a.flcount == true)
+            {
+                a.labelName.Font.Dispose();
+            }
+            a.labelName.Dispose();
+            a.progressBar.Dispose();
+            a.buttonCancel.Dispose();
             for (int i = 0; i < lactivities.Count; i++)
             {
                 if (lactivities[i].labelName.Top > topy)

@@ -28,6 +28,9 @@ namespace MusicPlayer
 
 		private SearchInfo si;
 
+		// One missing-cover picture serves every search; the image list keeps the bitmap it is given.
+		private Bitmap bmmissing=Common.loadimage(Common.fpathmissing);
+
 		public string fpathcover="";
 
 		/// <summary>
@@ -183,7 +186,7 @@ namespace MusicPlayer
 
                         // Index 0 is always the missing-cover picture. Every result starts on it
                         // and keeps it if its thumbnail is absent or fails to download.
-                        imageListCovers.Images.Add(new Bitmap(Common.fpathmissing));
+                        imageListCovers.Images.Add(bmmissing);
 
 			groupBoxResults.Text="Results (page "+si.page.ToString()+")";
 
@@ -213,6 +216,7 @@ namespace MusicPlayer
                                                 // Thumbnails are appended after the placeholder, so
                                                 // the newest one is at Count-1.
                                                 li.ImageIndex=imageListCovers.Images.Count-1;
+                                                bm.Dispose();
                                        } 
 				}
 			}
@@ -418,6 +422,10 @@ namespace MusicPlayer
 			{
 				Common.showerror(ex.Message);
 				return;
+			}
+			finally
+			{
+				bm.Dispose();
 			}
 
 			MessageBox.Show("Cover saved to "+fpath,"Success",

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Xml;
 
 namespace MusicPlayer
@@ -47,14 +48,14 @@ namespace MusicPlayer
 
             if (checkBoxRandomOrder.Checked)
             {
-                // Keep drawing until the pick differs from the file now playing (filepath); the
-                // list has at least two items here, but if every item matched filepath this would
-                // never end.
+                // Keep drawing until the pick differs from the file now playing (filepath); when
+                // every item is that file, the first pick is taken.
+                bool flother = listBoxPlaylist.Items.Cast<object>().Any(o => o.ToString() != filepath);
                 do
                 {
                     ix = ra.Next(listBoxPlaylist.Items.Count);
                 }
-                while (listBoxPlaylist.Items[ix].ToString() == filepath);
+                while (flother && listBoxPlaylist.Items[ix].ToString() == filepath);
             }
             else
             {
@@ -77,13 +78,15 @@ namespace MusicPlayer
             if (newfile == "")
                 return;
 
-            // If the chosen file cannot be loaded, up to five more files are tried; in random
-            // order each try can land on a different file.
+            // If the chosen file cannot be loaded, up to five more files are tried: in sequential
+            // order the one after the file that failed, in random order a new pick.
             if (!appendfiletoplaylist(newfile))
             {
                 int ix = 0;
                 for (; ix < 5; ix++)
                 {
+                    listBoxPlaylist.ClearSelected();
+                    listBoxPlaylist.SelectedIndex = listBoxPlaylist.FindStringExact(newfile);
                     newfile = getnextfile();
                     if (newfile == "")
                         return;

@@ -52,11 +52,16 @@ namespace MusicPlayer
                 }
                 else
                 {
-                    // The value is capped at max first, so it never goes past the bar's Maximum
-                    // when both match.
+                    // The total can grow while the job runs, so Maximum follows max, and the
+                    // value is kept between 0 and max.
+                    pb.Maximum = max;
                     if (value > max)
                     {
                         value = max;
+                    }
+                    if (value < 0)
+                    {
+                        value = 0;
                     }
                     int ov = pb.Value;
                     pb.Value = value;
@@ -127,7 +132,7 @@ namespace MusicPlayer
                 {
                     // The oldest lines are removed from the top, and ix is then reread because the
                     // count has changed.
-                    for (int i = 0; i < lines.Count - Options.clearmessages; i = i + 10)
+                    for (int i = lines.Count - Options.clearmessages; i > 0; i--)
                     {
                         lines.RemoveAt(0);
                     }

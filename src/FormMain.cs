@@ -504,16 +504,21 @@ namespace MusicPlayer
 			Size size = sizeF.ToSize();
 			int num = height - size.Height - 20;
 			// Alpha 160 of 255 leaves the image partly visible through the black band.
-			graphics.FillRectangle(new SolidBrush(Color.FromArgb(160, Color.Black)), 0, num, width, height - num);
+			using (SolidBrush brush = new SolidBrush(Color.FromArgb(160, Color.Black)))
+				graphics.FillRectangle(brush, 0, num, width, height - num);
 			graphics.DrawString(this.filepath, font, Brushes.White, new RectangleF(10f, (float)(num + 10), (float)(width - 20), (float)size.Height));
 			string text = "escape - exit full screen; left - prev. file; right - next file; up - next image; down - prev. image; insert - pause looping; any other key - play next";
+			font.Dispose();
 			font = new System.Drawing.Font("Arial", 10f);
 			size = graphics.MeasureString(text, font).ToSize();
 			// The key-help strip sits just above the path band, with its height taken from a
 			// single measured line of text.
 			graphics.FillRectangle(Brushes.Red, 0, num - size.Height, width, size.Height);
 			graphics.DrawString(text, font, Brushes.Black, new RectangleF(0f, (float)(num - size.Height), (float)width, (float)size.Height));
+			font.Dispose();
+			graphics.Dispose();
 			this.formca.pictureBoxCoverArt.Image = bitmap;
+			image.Dispose();
 		}
 
 		/// <summary>

@@ -310,7 +310,7 @@ namespace MusicPlayer
                     for (int j = 0; j < dtnewrows.Columns.Count; j++)
                     {
                         // Read-only columns of the editor's table are never written.
-                        if (dtnewrows.Rows[i][j] != dtoldrows.Rows[i][j] && !formte.dataTableFiles.Columns[j].ReadOnly)
+                        if (!Equals(dtnewrows.Rows[i][j], dtoldrows.Rows[i][j]) && !formte.dataTableFiles.Columns[j].ReadOnly)
                             row[j] = dtnewrows.Rows[i][j];
                     }
                 }
@@ -382,6 +382,10 @@ namespace MusicPlayer
                 updatetags(false);
                 dataGridViewTags.DataSource = dtnewrows;
             }
+            // The new DataSource regenerates the columns, so their order and sorting are set again.
+            for (int i = 1; i < dataGridViewTags.Columns.Count; i++)
+                dataGridViewTags.Columns[i].DisplayIndex = formte.dataGridViewTags.Columns[i].DisplayIndex;
+            removeautosort();
 
             dataGridViewTags.CurrentCell = dataGridViewTags.Rows[row].Cells[col];
         }

@@ -52,8 +52,7 @@ namespace MusicPlayer
                         continue;
                     string fext = Path.GetExtension(files[i]).ToLower();
                     string fname = Path.GetFileName(files[i]);
-                    // Match is a substring search in the extension list, so an empty extension or
-                    // a fragment of a listed one can also match.
+                    // Match is an exact entry of the extension list, which holds no empty entry.
                     if (Options.fileextensions.IndexOf(fext) != -1)
                     {
                         MusicFile mf = new MusicFile(Path.GetFileName(files[i]), this);

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Drawing.Imaging;
 using System.Data.OleDb;
+using System.Security.Cryptography;
+using System.Text;
 
 
 
@@ -107,6 +109,12 @@ namespace MusicPlayer
                     {
                         r.password = x.InnerText;
                     }
+                    // The settings file keeps the password encrypted for the current user.
+                    x = xen["ProtectedPassword"];
+                    if (x != null)
+                    {
+                        r.password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(x.InnerText), null, DataProtectionScope.CurrentUser));
+                    }
                     credentials.Add(r);
                 }
             }
@@ -150,7 +158,8 @@ namespace MusicPlayer
                 xemapping = xemusicLocation.AppendChild(Common.xmlstringelement(xd, "Credential", ""));
                 xemapping.AppendChild(Common.xmlstringelement(xd, "URL", r.url));
                 xemapping.AppendChild(Common.xmlstringelement(xd, "UserName", r.username));
-                xemapping.AppendChild(Common.xmlstringelement(xd, "Password", r.password));
+                xemapping.AppendChild(Common.xmlstringelement(xd, "ProtectedPassword",
+                    Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(r.password), null, DataProtectionScope.CurrentUser))));
             }
         }
 

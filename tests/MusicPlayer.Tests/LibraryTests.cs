@@ -61,6 +61,12 @@ namespace MusicPlayer.Tests
             TestApp.idle(fm);
             Assert.Equal("My Catalog (3)", tree(fm).Nodes[0].Text);
             Assert.Equal(new[] { "c.mp3", "0:01", "128" }, row(fm, "c.mp3"));
+            // The tags job's total grows when files are queued while it runs; a bar keeps 0 to max.
+            Activity a = Common.activities.add("Test", 3, true, TestApp.get<System.ComponentModel.BackgroundWorker>(fm, "backgroundWorkerGetTags"));
+            fm.setprogressbar(a.progressBar, 5, 4);
+            fm.setprogressbar(a.progressBar, 5, -1);
+            Assert.Equal(new[] { 5, 4 }, new[] { a.progressBar.Maximum, a.progressBar.Value });
+            Common.activities.remove(a);
             TestApp.call(fm, "findinlibrary", Path.Combine(album, "b.mp3"), FormMain.FindTypes.musicfile);
             Assert.Equal("Album (3)", tree(fm).SelectedNode.Text);
             Assert.True(item(fm, "b.mp3").Selected);
@@ -223,6 +229,14 @@ namespace MusicPlayer.Tests
             item(fm, "a.mp3").Selected = true;
             TestApp.click(fm, "listViewLibrary_DoubleClick");
             Assert.Equal(url + "music/a.mp3", TestApp.get<ListBox>(fm, "listBoxPlayLog").Items[0]);
+            TestApp.stop(fm);
+
+            // The settings file keeps the password encrypted, and the next start still signs in.
+            Assert.DoesNotContain("p w", File.ReadAllText(Path.Combine(TestApp.dir, "settings.xml")));
+            typeof(Options).TypeInitializer.Invoke(null, null);
+            fm = TestApp.open();
+            using (Stream s = Common.getfile(url + "music/a.mp3"))
+                Assert.NotNull(s);
             hl.Close();
             TestApp.stop(fm);
         }

@@ -101,6 +101,11 @@ namespace MusicPlayer.Tests
             typeof(FormMain).GetField("filepath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(fm, "x");
             for (int i = 0; i < 20; i++)
                 Assert.Equal("y", TestApp.call(fm, "getnextfile"));
+            // Every entry is the playing file: it is taken again, and the call ends.
+            pl.Items[1] = "x";
+            System.Threading.Tasks.Task<object> next = System.Threading.Tasks.Task.Run(() => TestApp.call(fm, "getnextfile"));
+            Assert.True(next.Wait(5000));
+            Assert.Equal("x", next.Result);
             TestApp.stop(fm);
         }
 
