@@ -1158,8 +1158,8 @@ namespace MusicPlayer
     {
       if (flcache && File.Exists(Common.getthumbpath(fpath)))
         return Common.loadimage(Common.getthumbpath(fpath));
-      Bitmap b = Common.loadimage(fpath);
-      return b == null ? null : Common.getthumb(b);
+      using (Bitmap b = Common.loadimage(fpath))
+        return b == null ? null : Common.getthumb(b);
     }
 
     private void getthumbs(BackgroundWorker bw, DoWorkEventArgs e, Stack<BWobjectGetImages> s, bool flcache)

@@ -493,8 +493,9 @@ namespace MusicPlayer
 			Graphics graphics = Graphics.FromImage(bitmap);
 			Image image = this.formca.pictureBoxCoverArt.Image;
 			// Centring uses integer division. For example, a 1920-wide screen with an 800-wide
-			// image draws it at x 560.
-			graphics.DrawImage(image, (width - image.Width) / 2, (height - image.Height) / 2);
+			// image draws it at x 560. Before any picture is loaded there is no image to draw.
+			if (image != null)
+				graphics.DrawImage(image, (width - image.Width) / 2, (height - image.Height) / 2);
 			graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
 			System.Drawing.Font font = new System.Drawing.Font("Arial", 16f, FontStyle.Italic);
 			// The path is wrapped to the screen width less 10 pixels on each side. The band then
@@ -518,7 +519,7 @@ namespace MusicPlayer
 			font.Dispose();
 			graphics.Dispose();
 			this.formca.pictureBoxCoverArt.Image = bitmap;
-			image.Dispose();
+			image?.Dispose();
 		}
 
 		/// <summary>

@@ -81,6 +81,11 @@ namespace MusicPlayer.Tests
             Color[] c = { Color.Red, Color.Lime, Color.Blue };
             string[] files = c.Select((x, i) => image(Path.Combine(fo, i + ".png"), x)).ToArray();
             FormMain fm = start();
+            // Full screen before any picture is loaded shows the key help alone.
+            FormCoverArt ca = TestApp.get<FormCoverArt>(fm, "formca");
+            TestApp.call(fm, "showfullscreen");
+            Assert.Equal(Screen.PrimaryScreen.Bounds.Size, ca.pictureBoxCoverArt.Image.Size);
+            TestApp.call(ca, "FormCoverArt_KeyDown", ca, new KeyEventArgs(Keys.Escape));
             Options.imagesrandomorder = false;
             TestApp.call(fm, "showimages", (object)files);
             ListView lv = TestApp.get<ListView>(fm, "listViewImages");
@@ -93,7 +98,6 @@ namespace MusicPlayer.Tests
             TestApp.idle(fm);
             Assert.True(near(fm.picture, 5, 5, Color.Lime));
 
-            FormCoverArt ca = TestApp.get<FormCoverArt>(fm, "formca");
             TestApp.call(fm, "showfullscreen");
             Assert.True(ca.Visible);
             Assert.Equal(Screen.PrimaryScreen.Bounds.Size, ca.pictureBoxCoverArt.Image.Size);
