@@ -205,11 +205,11 @@ namespace MusicPlayer
 			for(int j=0;j<listViewCovers.Items.Count;j++)
 			{
 				ListViewItem li=listViewCovers.Items[j];
-				Item i2=(Item)li.Tag;
-				if(i2.MediumImage!=null)
+				Item i=(Item)li.Tag;
+				if(i.MediumImage!=null)
 				{
 					toolStripStatusLabel1.Text="Downloading "+li.Text+"...";
-					Bitmap bm=Common.loadimage(i2.MediumImage.URL);
+					Bitmap bm=Common.loadimage(i.MediumImage.URL);
 					if(bm!=null)
 					{
 						imageListCovers.Images.Add(Common.getthumb(bm));
@@ -252,25 +252,25 @@ namespace MusicPlayer
 
 		private void searchfirst()
 		{
-			SearchInfo si2=new SearchInfo();
+			SearchInfo sinew=new SearchInfo();
 			
-			if(radioButtonCD.Checked) si2.searchindex="Music";
-			if(radioButtonClassicalCD.Checked) si2.searchindex="Classical";
-			if(radioButtonDVD.Checked) si2.searchindex="DVD";
+			if(radioButtonCD.Checked) sinew.searchindex="Music";
+			if(radioButtonClassicalCD.Checked) sinew.searchindex="Classical";
+			if(radioButtonDVD.Checked) sinew.searchindex="DVD";
 
-			si2.keywords=getcombotext(comboBoxKeywords);
-			si2.title=getcombotext(comboBoxTitle);
-			si2.artist=getcombotext(comboBoxArtist);
-			si2.musiclabel=getcombotext(comboBoxLabel);
-			si2.composer=getcombotext(comboBoxComposer);
-			si2.orchestra=getcombotext(comboBoxOrchestra);
-			si2.conductor=getcombotext(comboBoxConductor);
+			sinew.keywords=getcombotext(comboBoxKeywords);
+			sinew.title=getcombotext(comboBoxTitle);
+			sinew.artist=getcombotext(comboBoxArtist);
+			sinew.musiclabel=getcombotext(comboBoxLabel);
+			sinew.composer=getcombotext(comboBoxComposer);
+			sinew.orchestra=getcombotext(comboBoxOrchestra);
+			sinew.conductor=getcombotext(comboBoxConductor);
 			
-			if(listBoxServers.SelectedIndex!=-1) si2.server=listBoxServers.SelectedIndex;
+			if(listBoxServers.SelectedIndex!=-1) sinew.server=listBoxServers.SelectedIndex;
 
 			// si is replaced only when the search succeeds, so paging always continues from the
 			// last search that produced results.
-			if(search(si2)) si=si2;
+			if(search(sinew)) si=sinew;
 		}
 
 		private Bitmap getcover(Item i)

@@ -549,8 +549,7 @@ namespace MusicPlayer
             if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
                 return;
 
-            string fo = folderBrowserDialog1.SelectedPath;
-            addfolders(new string[] { fo });
+            addfolders(new string[] { folderBrowserDialog1.SelectedPath });
         }
 
         private void refreshnodes()
@@ -928,15 +927,15 @@ namespace MusicPlayer
             tabPageLibrary.Text = "Library (" + Common.library.total() + ")";
         }
 
-        private void checkchildren(TreeNode tn, bool state)
+        private void checkchildren(TreeNode tn, bool flchecked)
         {
             if (tn == null)
                 return;
 
-            tn.Checked = state;
+            tn.Checked = flchecked;
 
             for (int ix = 0; ix < tn.Nodes.Count; ix++)
-                checkchildren(tn.Nodes[ix], state);
+                checkchildren(tn.Nodes[ix], flchecked);
         }
 
         // This event also occurs when TreeView is updated!
@@ -998,49 +997,49 @@ namespace MusicPlayer
 
             listViewLibrary.BeginUpdate();
 
-            int duration = Tags.getnameix("Duration");
-            int bitrate = Tags.getnameix("Bitrate");
+            int ixduration = Tags.getnameix("Duration");
+            int ixbitrate = Tags.getnameix("Bitrate");
 
             for (int ix = 0; ix < mfo.lmusicfiles.Count; ix++)
             {
                 MusicFile mf = mfo.lmusicfiles[ix];
 
-                string sDuration = "";
-                string sBitrate = "";
+                string sduration = "";
+                string sbitrate = "";
 
                 if (mf.mtags != null)
                 {
-                    sDuration = mf.mtags.getbyindex(duration);
+                    sduration = mf.mtags.getbyindex(ixduration);
 
                     try
                     {
                         // Duration is stored in seconds; 245 shows as 4:05. A value that cannot be
                         // parsed is shown as stored.
-                        double dd = Convert.ToDouble(sDuration);
-                        sDuration = string.Format("{0}:{1:00}",
-                            Math.Floor(dd / 60), Math.Floor(dd % 60));
+                        double seconds = Convert.ToDouble(sduration);
+                        sduration = string.Format("{0}:{1:00}",
+                            Math.Floor(seconds / 60), Math.Floor(seconds % 60));
                     }
                     catch { }
 
-                    sBitrate = mf.mtags.getbyindex(bitrate);
+                    sbitrate = mf.mtags.getbyindex(ixbitrate);
 
                     try
                     {
                         // Bitrate is stored in bits per second and shown in kbit/s by integer
                         // division; 192000 shows as 192.
-                        int ii = Convert.ToInt32(sBitrate);
-                        ii /= 1000;
-                        sBitrate = ii.ToString();
+                        int bitrate = Convert.ToInt32(sbitrate);
+                        bitrate /= 1000;
+                        sbitrate = bitrate.ToString();
                     }
                     catch { }
                 }
 
                 if (!mf.flisplayable)
-                    sBitrate += " (not playable!)";
+                    sbitrate += " (not playable!)";
 
                 ListViewItem lvi = listViewLibrary.Items.Add(
                                           new ListViewItem(new string[]
-                                                   { mf.name, sDuration, sBitrate },
+                                                   { mf.name, sduration, sbitrate },
                                           lvgMusicFiles));
 
                 // Preselects the file that a search asked for; selectedfile is cleared after the
@@ -1129,22 +1128,22 @@ namespace MusicPlayer
 
                     for (int ix = 0; ix < ltn.Count; ix++)
                     {
-                        object mm = ltn[ix].Tag;
+                        object tag = ltn[ix].Tag;
 
-                        if (mm is MusicFolder)
+                        if (tag is MusicFolder)
                         {
-                            bool flChildren = true;
+                            bool flchildren = true;
                             // A checked folder always includes subfolder images; a folder that is
                             // only selected follows the childimages option.
                             if (!ltn[ix].Checked)
-                                flChildren = Options.childimages;
+                                flchildren = Options.childimages;
 
-                            ((MusicFolder)mm).getimagefiles(lfi, flChildren, Options.parentimages);
+                            ((MusicFolder)tag).getimagefiles(lfi, flchildren, Options.parentimages);
                         }
 
-                        if (mm is MusicCatalog)
+                        if (tag is MusicCatalog)
                         {
-                            MusicCatalog mc = (MusicCatalog)mm;
+                            MusicCatalog mc = (MusicCatalog)tag;
                             for (int i2 = 0; i2 < mc.lfolders.Count; i2++)
                                 mc.lfolders[i2].getimagefiles(lfi, true, false);
                         }
@@ -1155,22 +1154,22 @@ namespace MusicPlayer
             {
                 // Outside the Library tab, images are gathered from the folders of the selected
                 // files, which must be in the library.
-                string[] mfo = getselectedfiles();
+                string[] mfiles = getselectedfiles();
 
-                if (mfo != null && mfo.Length > 0)
+                if (mfiles != null && mfiles.Length > 0)
                 {
-                    mfo = getfilesfolders(mfo);
+                    string[] mfo = getfilesfolders(mfiles);
 
-                    for (int ii = 0; ii < mfo.Length; ii++)
+                    for (int ix = 0; ix < mfo.Length; ix++)
                     {
-                        MusicFolder mf = Common.library.findfolder(mfo[ii]);
-                        if (mf == null)
+                        MusicFolder folder = Common.library.findfolder(mfo[ix]);
+                        if (folder == null)
                         {
-                            Common.addtomessages("Folder " + mfo[ii] + " is not in the library!");
+                            Common.addtomessages("Folder " + mfo[ix] + " is not in the library!");
                             continue;
                         }
 
-                        mf.getimagefiles(lfi, Options.childimages, Options.parentimages);
+                        folder.getimagefiles(lfi, Options.childimages, Options.parentimages);
                     }
                 }
             }

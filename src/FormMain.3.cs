@@ -73,11 +73,11 @@ namespace MusicPlayer
       }
       else
       {
-        MusicFile[] l = Common.library.getmusicfiles(mfiles);
-        for (int i = 0; i < l.Length; i++)
-          if (l[i].mtags != null)
+        MusicFile[] amf = Common.library.getmusicfiles(mfiles);
+        for (int i = 0; i < amf.Length; i++)
+          if (amf[i].mtags != null)
           {
-            MusicFile mf = l[i];
+            MusicFile mf = amf[i];
             object o = f.evaluate(mf.mtags);
             if (o != null)
               if (o is bool)
@@ -155,7 +155,7 @@ namespace MusicPlayer
       // Tags are joined by " AND " exactly, with the spaces; each part must be a known tag name or
       // the whole query is rejected and null is returned.
       string[] bq = query.Split(new string[] { " AND " }, StringSplitOptions.RemoveEmptyEntries);
-      int[] ix = new int[bq.Length];
+      int[] mix = new int[bq.Length];
 
       for (int i = 0; i < bq.Length; i++)
       {
@@ -165,7 +165,7 @@ namespace MusicPlayer
           return null;
         }
 
-        ix[i] = Tags.getnameix(bq[i]);
+        mix[i] = Tags.getnameix(bq[i]);
       }
 
       // A query that parsed is remembered at the top of both the combo box and the options list,
@@ -176,7 +176,7 @@ namespace MusicPlayer
         Options.favoritebrowsequeries.Insert(0, query);
       }
 
-      return ix;
+      return mix;
     }
 
     /// <summary>
@@ -313,12 +313,12 @@ namespace MusicPlayer
 
     private void toolStripBrowseButtonGroupBy_Click(object sender, EventArgs e)
     {
-      int[] bq = parsebrowsequery();
+      int[] mix = parsebrowsequery();
 
-      if (bq == null)
+      if (mix == null)
         return;
 
-      groupfiles(bq);
+      groupfiles(mix);
 
       if (panelBrowse.Visible)
         initbrowselist();
@@ -443,15 +443,15 @@ namespace MusicPlayer
           tbw.lvi = e.Item;
           List<string> il = new List<string>();
           getbrowseobjectfiles(e.Item.Tag, il);
-          string[] mfiles = getfilesfolders(il.ToArray());
+          string[] mfo = getfilesfolders(il.ToArray());
           // Covers are looked up in at most the first 16 folders of the group.
-          if (mfiles.Length > 16)
+          if (mfo.Length > 16)
           {
             string[] ts = new string[16];
-            Array.Copy(mfiles, ts, 16);
-            mfiles = ts;
+            Array.Copy(mfo, ts, 16);
+            mfo = ts;
           }
-          tbw.mfiles = mfiles;
+          tbw.mfiles = mfo;
           Common.sbrowsecovers.Push(tbw);
           Common.brsbrowsecovers++;
           Common.checksbrowsecovers();
@@ -539,16 +539,16 @@ namespace MusicPlayer
     /// </summary>
     private void addtocoversat(int ix, string[] mfiles)
     {
-      string[] fo = getfilesfolders(mfiles);
+      string[] mfo = getfilesfolders(mfiles);
 
       tabControlInfo.SelectedTab = tabPageCovers;
       listViewCovers.BeginUpdate();
-      for (int i = 0; i < fo.Length; i++)
+      for (int i = 0; i < mfo.Length; i++)
       {
-        ListViewItem lvi = listViewCovers.Items.Insert(ix+i, fo[i], 0);
+        ListViewItem lvi = listViewCovers.Items.Insert(ix+i, mfo[i], 0);
         lvi.Tag = "";
 
-        MusicFolder folder = Common.library.findfolder(fo[i]);
+        MusicFolder folder = Common.library.findfolder(mfo[i]);
         if (folder != null)
           if (folder.coverfile != "")
             lvi.Tag = folder.getabsolutepath(folder.coverfile);
@@ -814,12 +814,12 @@ namespace MusicPlayer
     {
       IWMPMedia3 m = (IWMPMedia3)axWindowsMediaPlayer1.currentMedia;
       int ix = -1;
-      string fp = findfilepath(m, ref ix);
+      string fpath = findfilepath(m, ref ix);
       // Nothing is refreshed when the same path is still current.
-      if (fp == filepath)
+      if (fpath == filepath)
         return;
 
-      filepath = fp;
+      filepath = fpath;
       adjustfullscreen(m);
       selectincontrols(ix);
       fixformtitles();
@@ -848,17 +848,17 @@ namespace MusicPlayer
       if (listViewFileAttributes.SelectedItems.Count == 0) return;
 
       // Builds a query as Name = "value" joined by " AND " from the selected tag rows.
-      string l = "";
+      string query = "";
       for (int i = 0; i < listViewFileAttributes.SelectedItems.Count; i++ )
       {
         ListViewItem lvi=listViewFileAttributes.SelectedItems[i];
-        if (l != "")
-          l = l + " AND ";
-        l = l + lvi.Text + " = \"" + lvi.SubItems[1].Text + "\"";
+        if (query != "")
+          query = query + " AND ";
+        query = query + lvi.Text + " = \"" + lvi.SubItems[1].Text + "\"";
       }
 
       tabControlInfo.SelectedTab = tabPageSearch;
-      toolStripSearchComboBoxText.Text = l;
+      toolStripSearchComboBoxText.Text = query;
       searchfiles();
     }
 
@@ -1365,14 +1365,14 @@ namespace MusicPlayer
           return;
         }
         string fpath = af[i].getabsolutepath(af[i].coverfile);
-        string ft = Common.getthumbpath(fpath);
-        if (!flremote || !File.Exists(ft))
+        string fpaththumb = Common.getthumbpath(fpath);
+        if (!flremote || !File.Exists(fpaththumb))
         {
           Bitmap b = loadthumb(fpath, false);
           if (b == null)
             Common.addtomessages("Problem with file " + fpath + "!");
           else
-            using (FileStream fs = File.Create(ft))
+            using (FileStream fs = File.Create(fpaththumb))
               b.Save(fs, ImageFormat.Jpeg);
         }
         bw.ReportProgress(i + 1);

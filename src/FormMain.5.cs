@@ -36,8 +36,7 @@ namespace MusicPlayer
             // only that thread may touch the controls.
             if (InvokeRequired == true)
             {
-                object[] p1 = new object[] { pb, max, value };
-                this.Invoke(new DSetProgressbar(setprogressbar), p1);
+                this.Invoke(new DSetProgressbar(setprogressbar), new object[] { pb, max, value });
                 return;
             }
             // A max of -1 means the total is unknown, so the bar runs in Marquee mode.
@@ -95,11 +94,9 @@ namespace MusicPlayer
         {
             if (InvokeRequired == true)
             {
-                object o = this.Invoke(new DAddActivity(addactivity), new object[] { name, max, flcount, bw });
-                return (Activity)o;
+                return (Activity)this.Invoke(new DAddActivity(addactivity), new object[] { name, max, flcount, bw });
             }
-            Activity a = Common.activities.add(name, max, flcount, bw);
-            return a;
+            return Common.activities.add(name, max, flcount, bw);
         }
 
         public delegate void DRemoveActivity(Activity a);

@@ -60,8 +60,8 @@ namespace MusicPlayer
 		{
 			this.treeviewsaftercheck = new TreeViewEventHandler(this.treeViewLibrary_AfterCheck);
 			// Both placeholder bitmaps are scaled to 100x100 once and reused in every image list.
-			Bitmap bitmap = Common.scaleimage(Common.loadimage(Common.fpathplaceholder), 100, 100);
-			Bitmap bitmap2 = Common.scaleimage(Common.loadimage(Common.fpathmissing), 100, 100);
+			Bitmap bplaceholder = Common.scaleimage(Common.loadimage(Common.fpathplaceholder), 100, 100);
+			Bitmap bmissing = Common.scaleimage(Common.loadimage(Common.fpathmissing), 100, 100);
 			this.treeViewLibrary.AfterCheck += this.treeviewsaftercheck;
 			this.lvgMusicFiles = this.listViewLibrary.Groups.Add("Music files", "Music files");
 			this.lvgImageFiles = this.listViewLibrary.Groups.Add("Image files", "Image files");
@@ -73,15 +73,15 @@ namespace MusicPlayer
 			this.toolStripBrowseComboBoxWhere.SelectedIndex = 0;
 			// All three image lists are filled in the same order, so the image indices line up
 			// across them: the placeholder at 0 and 1, the missing image at 2.
-			this.imageListBrowse.Images.Add(bitmap);
-			this.imageListBrowse.Images.Add(bitmap);
-			this.imageListBrowse.Images.Add(bitmap2);
-			this.imageListCovers.Images.Add(bitmap);
-			this.imageListCovers.Images.Add(bitmap);
-			this.imageListCovers.Images.Add(bitmap2);
-			this.imageListImages.Images.Add(bitmap);
-			this.imageListImages.Images.Add(bitmap);
-			this.imageListImages.Images.Add(bitmap2);
+			this.imageListBrowse.Images.Add(bplaceholder);
+			this.imageListBrowse.Images.Add(bplaceholder);
+			this.imageListBrowse.Images.Add(bmissing);
+			this.imageListCovers.Images.Add(bplaceholder);
+			this.imageListCovers.Images.Add(bplaceholder);
+			this.imageListCovers.Images.Add(bmissing);
+			this.imageListImages.Images.Add(bplaceholder);
+			this.imageListImages.Images.Add(bplaceholder);
+			this.imageListImages.Images.Add(bmissing);
 			// The player control fills the space left of the cover picture box and sits as a
 			// 61-pixel strip along the bottom of panel1. For example, a panel 300 high puts its
 			// top at 239.
@@ -189,31 +189,31 @@ namespace MusicPlayer
 			// Lets pending UI messages run first, so the shown window paints before the file
 			// loads.
 			Application.DoEvents();
-			string text = System.IO.Path.GetExtension(fpath).ToLower();
-			if (text == ".mpl")
+			string ext = System.IO.Path.GetExtension(fpath).ToLower();
+			if (ext == ".mpl")
 			{
 				this.openfile(fpath, null);
 				return;
 			}
-			if (text == ".mct")
+			if (ext == ".mct")
 			{
 				this.addcatalog(fpath, null, false);
 				return;
 			}
-			if (!(text == ".mlc"))
+			if (!(ext == ".mlc"))
 			{
 				return;
 			}
-			MusicLocation musicLocation = Common.loadlocation(fpath);
-			if (musicLocation == null)
+			MusicLocation ml = Common.loadlocation(fpath);
+			if (ml == null)
 			{
 				return;
 			}
-			Options.locations.Add(musicLocation);
+			Options.locations.Add(ml);
 			Options.save();
-			for (int i = 0; i < musicLocation.catalogs.Count; i++)
+			for (int i = 0; i < ml.catalogs.Count; i++)
 			{
-				this.addcatalog((string)musicLocation.catalogs[i], musicLocation, false);
+				this.addcatalog(ml.catalogs[i], ml, false);
 			}
 		}
 
@@ -402,15 +402,15 @@ namespace MusicPlayer
 				Common.addtoerrorlist(ex.Message);
 				return false;
 			}
-			int num = this.listBoxPlaylist.Items.IndexOf(oldfpath);
-			if (num != -1)
+			int ix = this.listBoxPlaylist.Items.IndexOf(oldfpath);
+			if (ix != -1)
 			{
-				this.listBoxPlaylist.Items[num] = newfpath;
+				this.listBoxPlaylist.Items[ix] = newfpath;
 			}
-			num = this.listBoxSearch.Items.IndexOf(oldfpath);
-			if (num != -1)
+			ix = this.listBoxSearch.Items.IndexOf(oldfpath);
+			if (ix != -1)
 			{
-				this.listBoxSearch.Items[num] = newfpath;
+				this.listBoxSearch.Items[ix] = newfpath;
 			}
 			// The library list shows bare file names, so it is updated only when the selected tree
 			// node is the folder that holds the file. Only the first item whose text matches is
@@ -420,10 +420,10 @@ namespace MusicPlayer
 				object tag = this.treeViewLibrary.SelectedNode.Tag;
 				if (tag is MusicFolder && ((MusicFolder)tag).path == Common.getfolder(oldfpath))
 				{
-					string fileName = System.IO.Path.GetFileName(oldfpath);
+					string oldfname = System.IO.Path.GetFileName(oldfpath);
 					for (int i = 0; i < this.listViewLibrary.Items.Count; i++)
 					{
-						if (this.listViewLibrary.Items[i].Text == fileName)
+						if (this.listViewLibrary.Items[i].Text == oldfname)
 						{
 							this.listViewLibrary.Items[i].Text = System.IO.Path.GetFileName(newfpath);
 							break;
@@ -486,8 +486,7 @@ namespace MusicPlayer
 			{
 				return;
 			}
-			Rectangle bounds = Screen.PrimaryScreen.Bounds;
-			int width = bounds.Width;
+			int width = Screen.PrimaryScreen.Bounds.Width;
 			int height = Screen.PrimaryScreen.Bounds.Height;
 			Bitmap bitmap = new Bitmap(width, height);
 			Graphics graphics = Graphics.FromImage(bitmap);
@@ -501,21 +500,20 @@ namespace MusicPlayer
 			// The path is wrapped to the screen width less 10 pixels on each side. The band then
 			// starts 20 pixels above the text height. For example, on a 1080-high screen with text
 			// 25 high, the band starts at 1035.
-			SizeF sizeF = graphics.MeasureString(this.filepath, font, width - 20);
-			Size size = sizeF.ToSize();
-			int num = height - size.Height - 20;
+			Size size = graphics.MeasureString(this.filepath, font, width - 20).ToSize();
+			int yband = height - size.Height - 20;
 			// Alpha 160 of 255 leaves the image partly visible through the black band.
 			using (SolidBrush brush = new SolidBrush(Color.FromArgb(160, Color.Black)))
-				graphics.FillRectangle(brush, 0, num, width, height - num);
-			graphics.DrawString(this.filepath, font, Brushes.White, new RectangleF(10f, (float)(num + 10), (float)(width - 20), (float)size.Height));
-			string text = "escape - exit full screen; left - prev. file; right - next file; up - next image; down - prev. image; insert - pause looping; any other key - play next";
+				graphics.FillRectangle(brush, 0, yband, width, height - yband);
+			graphics.DrawString(this.filepath, font, Brushes.White, new RectangleF(10f, yband + 10, width - 20, size.Height));
+			string sthelp = "escape - exit full screen; left - prev. file; right - next file; up - next image; down - prev. image; insert - pause looping; any other key - play next";
 			font.Dispose();
 			font = new System.Drawing.Font("Arial", 10f);
-			size = graphics.MeasureString(text, font).ToSize();
+			size = graphics.MeasureString(sthelp, font).ToSize();
 			// The key-help strip sits just above the path band, with its height taken from a
 			// single measured line of text.
-			graphics.FillRectangle(Brushes.Red, 0, num - size.Height, width, size.Height);
-			graphics.DrawString(text, font, Brushes.Black, new RectangleF(0f, (float)(num - size.Height), (float)width, (float)size.Height));
+			graphics.FillRectangle(Brushes.Red, 0, yband - size.Height, width, size.Height);
+			graphics.DrawString(sthelp, font, Brushes.Black, new RectangleF(0f, yband - size.Height, width, size.Height));
 			font.Dispose();
 			graphics.Dispose();
 			this.formca.pictureBoxCoverArt.Image = bitmap;

@@ -212,10 +212,10 @@ namespace MusicPlayer
                         {
                             // A field name that is not a column gives null here and adds nothing
                             // to the name.
-                            object obj = sl[attrname];
-                            if (obj != null)
+                            object o = sl[attrname];
+                            if (o != null)
                             {
-                                string val = obj.ToString();
+                                string val = o.ToString();
 
                                 if (attrname == "WM/TrackNumber")
                                 {

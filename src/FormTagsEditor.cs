@@ -75,13 +75,13 @@ namespace MusicPlayer
             dataTableFiles.Columns.Add(name);
             dtoriginal.Columns.Add(name);
 
-            DataGridViewColumn dgrv = new DataGridViewTextBoxColumn();
-            dgrv.DataPropertyName = name;
-            dgrv.HeaderText = name;
-            dgrv.Name = name;
-            dgrv.Tag = Tags.getnameix(name);
+            DataGridViewColumn dgvc = new DataGridViewTextBoxColumn();
+            dgvc.DataPropertyName = name;
+            dgvc.HeaderText = name;
+            dgvc.Name = name;
+            dgvc.Tag = Tags.getnameix(name);
             
-            dataGridViewTags.Columns.Add(dgrv);
+            dataGridViewTags.Columns.Add(dgvc);
         }
 
         void getdata()

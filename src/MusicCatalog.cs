@@ -110,7 +110,7 @@ namespace MusicPlayer
         // Folders are cleared only after the file parses, so a missing or unreadable file keeps
         // the current folders. A document without a Catalog root leaves the catalog empty.
         lfolders.Clear();
-        XmlElement xecatalog = (XmlElement)xd["Catalog"];
+        XmlElement xecatalog = xd["Catalog"];
         if (xecatalog == null) return;
         XmlNodeList xlf = xecatalog.SelectNodes("Folder");
         for (int f = 0; f < xlf.Count; f++)

@@ -47,12 +47,12 @@ namespace MusicPlayer
             ret.InnerText = name;
             if (mtags != null)
             {
-                int[] fi = mtags.getallindices();
-                for (int i = 0; i < fi.Length; i++)
+                int[] aix = mtags.getallindices();
+                for (int i = 0; i < aix.Length; i++)
                 {
                     XmlElement xe = xd.CreateElement("Tag");
-                    xe.SetAttribute("Name", Tags.lnames[fi[i]]);
-                    xe.SetAttribute("Values", mtags.getbyindex(fi[i]));
+                    xe.SetAttribute("Name", Tags.lnames[aix[i]]);
+                    xe.SetAttribute("Values", mtags.getbyindex(aix[i]));
                     ret.AppendChild(xe);
                 }
             }

@@ -99,8 +99,8 @@ namespace MusicPlayer
                 {
                     if ((File.GetAttributes(files[i]) & FileAttributes.Hidden) != 0)
                         continue;
-                    MusicFolder mf = new MusicFolder(getabsolutepath(Path.GetFileName(files[i])), this, this.catalog);
-                    lfolders.Add(mf);
+                    MusicFolder mfo = new MusicFolder(getabsolutepath(Path.GetFileName(files[i])), this, this.catalog);
+                    lfolders.Add(mfo);
                 }
         }
 
@@ -156,9 +156,9 @@ namespace MusicPlayer
                 return null;
             for (int i = 0; i < lfolders.Count; i++)
             {
-                MusicFolder mft = lfolders[i].findfolder(path);
-                if (mft != null)
-                    return mft;
+                MusicFolder mfo = lfolders[i].findfolder(path);
+                if (mfo != null)
+                    return mfo;
             }
             return null;
         }
@@ -234,8 +234,8 @@ namespace MusicPlayer
             nl = xe.SelectNodes("Folder");
             for (int i = 0; i < nl.Count; i++)
             {
-                MusicFolder mf = new MusicFolder((XmlElement)nl[i], this, this.catalog);
-                lfolders.Add(mf);
+                MusicFolder mfo = new MusicFolder((XmlElement)nl[i], this, this.catalog);
+                lfolders.Add(mfo);
             }
         }
 

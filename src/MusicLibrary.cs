@@ -105,27 +105,27 @@ namespace MusicPlayer
       for (int i = 0; i < mfiles.Length;i++ )
       {
         string sfolder = Common.getfolder(mfiles[i]);
-        MusicFolder mf = null;
+        MusicFolder mfo = null;
         // IndexOfKey is used because a cached null (folder not found) must still count as a cache
         // hit.
-        int fi=slfolders.IndexOfKey(sfolder);
-        if (fi != -1)
+        int ix=slfolders.IndexOfKey(sfolder);
+        if (ix != -1)
         {
-          mf = (MusicFolder)slfolders.GetByIndex(fi);
+          mfo = (MusicFolder)slfolders.GetByIndex(ix);
         }
         else
         {
-          mf = findfolder(sfolder);
-          slfolders[sfolder] = mf;
+          mfo = findfolder(sfolder);
+          slfolders[sfolder] = mfo;
         }
-        if (mf != null)
+        if (mfo != null)
         {
           string sfname = Path.GetFileName(mfiles[i]);
-          for (int m = 0; m < mf.lmusicfiles.Count; m++)
+          for (int m = 0; m < mfo.lmusicfiles.Count; m++)
           {
-            if (sfname == mf.lmusicfiles[m].name)
+            if (sfname == mfo.lmusicfiles[m].name)
             {
-              files.Add(mf.lmusicfiles[m]);
+              files.Add(mfo.lmusicfiles[m]);
               break;
             }
           }
@@ -146,11 +146,11 @@ namespace MusicPlayer
         for (int c = 0; c < xcats.Count; c++)
         {
           XmlNode xcat = xcats[c];
-          XmlElement xp=(XmlElement)xcat["Path"];
+          XmlElement xp=xcat["Path"];
           if (xp != null)
           {
             MusicCatalog cat = new MusicCatalog(xp.InnerText);
-            xp = (XmlElement)xcat["Location"];
+            xp = xcat["Location"];
             if (xp != null)
             {
               cat.makelocationbyname(xp.InnerText);

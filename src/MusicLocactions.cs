@@ -92,74 +92,74 @@ namespace MusicPlayer
                 credentials.Clear();
                 for (int i = 0; i < xn.Count; i++)
                 {
-                    Credential r = new Credential();
+                    Credential c = new Credential();
                     xen = xn[i];
                     x = xen["URL"];
                     if (x != null)
                     {
-                        r.url = x.InnerText;
+                        c.url = x.InnerText;
                     }
                     x = xen["UserName"];
                     if (x != null)
                     {
-                        r.username = x.InnerText;
+                        c.username = x.InnerText;
                     }
                     x = xen["Password"];
                     if (x != null)
                     {
-                        r.password = x.InnerText;
+                        c.password = x.InnerText;
                     }
                     // The settings file keeps the password encrypted for the current user.
                     x = xen["ProtectedPassword"];
                     if (x != null)
                     {
-                        r.password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(x.InnerText), null, DataProtectionScope.CurrentUser));
+                        c.password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(x.InnerText), null, DataProtectionScope.CurrentUser));
                     }
-                    credentials.Add(r);
+                    credentials.Add(c);
                 }
             }
         }
 
         public void savetoxml(XmlDocument xd, XmlElement xeparent)
         {
-            XmlElement xemusicLocation = xd.CreateElement("Location");
+            XmlElement xeloc = xd.CreateElement("Location");
             // With no parent, the Location element becomes the document's root element.
             if (xeparent != null)
             {
-                xeparent.AppendChild(xemusicLocation);
+                xeparent.AppendChild(xeloc);
             }
             else
             {
-                xd.AppendChild(xemusicLocation);
+                xd.AppendChild(xeloc);
             }
-            xemusicLocation.AppendChild(Common.xmlstringelement(xd, "Name", name));
-            xemusicLocation.AppendChild(Common.xmlstringelement(xd, "MaximumUploadSpeed", maximumuploadspeed.ToString()));
+            xeloc.AppendChild(Common.xmlstringelement(xd, "Name", name));
+            xeloc.AppendChild(Common.xmlstringelement(xd, "MaximumUploadSpeed", maximumuploadspeed.ToString()));
             for (int i = 0; i < catalogs.Count; i++)
             {
-                xemusicLocation.AppendChild(Common.xmlstringelement(xd, "Catalog", catalogs[i]));
+                xeloc.AppendChild(Common.xmlstringelement(xd, "Catalog", catalogs[i]));
             }
             for (int i = 0; i < playlists.Count; i++)
             {
-                xemusicLocation.AppendChild(Common.xmlstringelement(xd, "Playlist", playlists[i]));
+                xeloc.AppendChild(Common.xmlstringelement(xd, "Playlist", playlists[i]));
             }
             // The same variable holds each Mapping element and then each Credential element, which
             // are written in list order.
-            XmlNode xemapping = null;
+            XmlNode xen = null;
             for (int i = 0; i < mappings.Count; i++)
             {
                 Mapping m = mappings[i];
-                xemapping = xemusicLocation.AppendChild(Common.xmlstringelement(xd, "Mapping", ""));
-                xemapping.AppendChild(Common.xmlstringelement(xd, "PathFrom", m.pathfrom));
-                xemapping.AppendChild(Common.xmlstringelement(xd, "PathTo", m.pathto));
+                xen = xeloc.AppendChild(Common.xmlstringelement(xd, "Mapping", ""));
+                xen.AppendChild(Common.xmlstringelement(xd, "PathFrom", m.pathfrom));
+                xen.AppendChild(Common.xmlstringelement(xd, "PathTo", m.pathto));
             }
             for (int i = 0; i < credentials.Count; i++)
             {
-                Credential r = credentials[i];
-                xemapping = xemusicLocation.AppendChild(Common.xmlstringelement(xd, "Credential", ""));
-                xemapping.AppendChild(Common.xmlstringelement(xd, "URL", r.url));
-                xemapping.AppendChild(Common.xmlstringelement(xd, "UserName", r.username));
-                xemapping.AppendChild(Common.xmlstringelement(xd, "ProtectedPassword",
-                    Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(r.password), null, DataProtectionScope.CurrentUser))));
+                Credential c = credentials[i];
+                xen = xeloc.AppendChild(Common.xmlstringelement(xd, "Credential", ""));
+                xen.AppendChild(Common.xmlstringelement(xd, "URL", c.url));
+                xen.AppendChild(Common.xmlstringelement(xd, "UserName", c.username));
+                xen.AppendChild(Common.xmlstringelement(xd, "ProtectedPassword",
+                    Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(c.password), null, DataProtectionScope.CurrentUser))));
             }
         }
 

@@ -114,12 +114,12 @@ namespace MusicPlayer
             XmlElement musicplayersettings = xml["MusicPlayer"];
             // Locations are added to whatever is already in the list and are never cleared first.
             // Calling load() twice therefore lists each location twice.
-            XmlNodeList xmlnodelist = musicplayersettings.SelectNodes("Location");
-            for (int i = 0; i < xmlnodelist.Count; i++)
+            XmlNodeList xl = musicplayersettings.SelectNodes("Location");
+            for (int i = 0; i < xl.Count; i++)
             {
-                MusicLocation musicfilelocation = new MusicLocation();
-                musicfilelocation.loadfromxml((XmlElement)xmlnodelist[i]);
-                locations.Add(musicfilelocation);
+                MusicLocation ml = new MusicLocation();
+                ml.loadfromxml((XmlElement)xl[i]);
+                locations.Add(ml);
             }
             // Without a Library element, Common.library keeps its current state.
             XmlElement lib = musicplayersettings["Library"];
@@ -131,63 +131,63 @@ namespace MusicPlayer
             // absent, the defaults stay. This means a list saved as empty comes back with its
             // defaults on the next load. For example, zero FileExtension elements still yield the
             // five built-in extensions.
-            xmlnodelist = musicplayersettings.SelectNodes("FileExtension");
-            if (xmlnodelist.Count > 0)
+            xl = musicplayersettings.SelectNodes("FileExtension");
+            if (xl.Count > 0)
             {
                 fileextensions.Clear();
-                for (int i = 0; i < xmlnodelist.Count; i++)
+                for (int i = 0; i < xl.Count; i++)
                 {
-                    fileextensions.Add(xmlnodelist[i].InnerText);
+                    fileextensions.Add(xl[i].InnerText);
                 }
             }
             // TagPattern entries have no defaults and are appended without clearing, as Location
             // entries are.
-            xmlnodelist = musicplayersettings.SelectNodes("TagPattern");
-            for (int i = 0; i < xmlnodelist.Count; i++)
+            xl = musicplayersettings.SelectNodes("TagPattern");
+            for (int i = 0; i < xl.Count; i++)
             {
-                tagpatterns.Add(xmlnodelist[i].InnerText);
+                tagpatterns.Add(xl[i].InnerText);
             }
-            xmlnodelist = musicplayersettings.SelectNodes("Tag");
-            if (xmlnodelist.Count > 0)
+            xl = musicplayersettings.SelectNodes("Tag");
+            if (xl.Count > 0)
             {
                 tags.Clear();
-                for (int i = 0; i < xmlnodelist.Count; i++)
+                for (int i = 0; i < xl.Count; i++)
                 {
-                    tags.Add(xmlnodelist[i].InnerText);
+                    tags.Add(xl[i].InnerText);
                 }
             }
-            xmlnodelist = musicplayersettings.SelectNodes("FavoriteQuery");
-            if (xmlnodelist.Count > 0)
+            xl = musicplayersettings.SelectNodes("FavoriteQuery");
+            if (xl.Count > 0)
             {
                 favoritequeries.Clear();
-                for (int i = 0; i < xmlnodelist.Count; i++)
+                for (int i = 0; i < xl.Count; i++)
                 {
-                    favoritequeries.Add(xmlnodelist[i].InnerText);
+                    favoritequeries.Add(xl[i].InnerText);
                 }
             }
-            xmlnodelist = musicplayersettings.SelectNodes("FavoriteBrowseQuery");
-            if (xmlnodelist.Count > 0)
+            xl = musicplayersettings.SelectNodes("FavoriteBrowseQuery");
+            if (xl.Count > 0)
             {
                 favoritebrowsequeries.Clear();
-                for (int i = 0; i < xmlnodelist.Count; i++)
+                for (int i = 0; i < xl.Count; i++)
                 {
-                    favoritebrowsequeries.Add(xmlnodelist[i].InnerText);
+                    favoritebrowsequeries.Add(xl[i].InnerText);
                 }
             }
-            XmlElement xmlelement = musicplayersettings["CoverFileName"];
-            if (xmlelement != null)
+            XmlElement xe = musicplayersettings["CoverFileName"];
+            if (xe != null)
             {
-                coverfilename = xmlelement.InnerText;
+                coverfilename = xe.InnerText;
             }
-            XmlElement xmlelement2 = musicplayersettings["Font"];
-            if (xmlelement2 != null)
+            XmlElement xegroup = musicplayersettings["Font"];
+            if (xegroup != null)
             {
                 // The font changes only when both Name and Size are present. If only one of them
                 // is there, the current font is kept.
-                XmlElement fontname = xmlelement2["Name"];
+                XmlElement fontname = xegroup["Name"];
                 if (fontname != null)
                 {
-                    XmlElement fontsize = xmlelement2["Size"];
+                    XmlElement fontsize = xegroup["Size"];
                     if (fontsize != null)
                     {
                         // Convert.ToSingle parses with the current culture. A size written as
@@ -198,116 +198,116 @@ namespace MusicPlayer
                     }
                 }
             }
-            xmlelement = musicplayersettings["LoopInterval"];
-            if (xmlelement != null)
+            xe = musicplayersettings["LoopInterval"];
+            if (xe != null)
             {
                 // Convert.ToInt32 throws a FormatException on empty or non-numeric text, and an
                 // OverflowException for values outside the Int32 range. Any such throw stops
                 // load() part way, so the settings that come later in this method keep their
                 // earlier values.
-                loopinterval = Convert.ToInt32(xmlelement.InnerText);
+                loopinterval = Convert.ToInt32(xe.InnerText);
             }
-            xmlelement = musicplayersettings["MaximumDownloadSpeed"];
-            if (xmlelement != null)
+            xe = musicplayersettings["MaximumDownloadSpeed"];
+            if (xe != null)
             {
-                maximumdownloadspeed = Convert.ToInt32(xmlelement.InnerText);
+                maximumdownloadspeed = Convert.ToInt32(xe.InnerText);
             }
-            xmlelement = musicplayersettings["RandomOrder"];
-            if (xmlelement != null)
+            xe = musicplayersettings["RandomOrder"];
+            if (xe != null)
             {
                 // Only the exact lowercase text "true" counts as true. Any other text, "True" or
                 // "1" included, reads as false.
-                randomorder = (xmlelement.InnerText == "true");
+                randomorder = (xe.InnerText == "true");
             }
-            xmlelement = musicplayersettings["LoopImages"];
-            if (xmlelement != null)
+            xe = musicplayersettings["LoopImages"];
+            if (xe != null)
             {
-                loopimages = (xmlelement.InnerText == "true");
+                loopimages = (xe.InnerText == "true");
             }
-            xmlelement = musicplayersettings["ParentImages"];
-            if (xmlelement != null)
+            xe = musicplayersettings["ParentImages"];
+            if (xe != null)
             {
-                parentimages = (xmlelement.InnerText == "true");
+                parentimages = (xe.InnerText == "true");
             }
-            xmlelement = musicplayersettings["ChildImages"];
-            if (xmlelement != null)
+            xe = musicplayersettings["ChildImages"];
+            if (xe != null)
             {
-                childimages = (xmlelement.InnerText == "true");
+                childimages = (xe.InnerText == "true");
             }
-            xmlelement = musicplayersettings["ImagesRandomOrder"];
-            if (xmlelement != null)
+            xe = musicplayersettings["ImagesRandomOrder"];
+            if (xe != null)
             {
-                imagesrandomorder = (xmlelement.InnerText == "true");
+                imagesrandomorder = (xe.InnerText == "true");
             }
-            xmlelement = musicplayersettings["PlayMusic"];
-            if (xmlelement != null)
+            xe = musicplayersettings["PlayMusic"];
+            if (xe != null)
             {
-                playmusic = (xmlelement.InnerText == "true");
+                playmusic = (xe.InnerText == "true");
             }
-            xmlelement = musicplayersettings["DisplayFileInfoOverlay"];
-            if (xmlelement != null)
+            xe = musicplayersettings["DisplayFileInfoOverlay"];
+            if (xe != null)
             {
-                displayfileinfooverlay = (xmlelement.InnerText == "true");
+                displayfileinfooverlay = (xe.InnerText == "true");
             }
             // The window geometry is read as stored, with no range check. The zero defaults mean
             // no geometry has been saved.
-            xmlelement2 = musicplayersettings["MainForm"];
-            if (xmlelement2 != null)
+            xegroup = musicplayersettings["MainForm"];
+            if (xegroup != null)
             {
-                xmlelement = xmlelement2["LocationLeft"];
-                if (xmlelement != null)
+                xe = xegroup["LocationLeft"];
+                if (xe != null)
                 {
-                    mainlocationleft = Convert.ToInt32(xmlelement.InnerText);
+                    mainlocationleft = Convert.ToInt32(xe.InnerText);
                 }
-                xmlelement = xmlelement2["LocationTop"];
-                if (xmlelement != null)
+                xe = xegroup["LocationTop"];
+                if (xe != null)
                 {
-                    mainlocationtop = Convert.ToInt32(xmlelement.InnerText);
+                    mainlocationtop = Convert.ToInt32(xe.InnerText);
                 }
-                xmlelement = xmlelement2["SizeWidth"];
-                if (xmlelement != null)
+                xe = xegroup["SizeWidth"];
+                if (xe != null)
                 {
-                    mainsizewidth = Convert.ToInt32(xmlelement.InnerText);
+                    mainsizewidth = Convert.ToInt32(xe.InnerText);
                 }
-                xmlelement = xmlelement2["SizeHeight"];
-                if (xmlelement != null)
+                xe = xegroup["SizeHeight"];
+                if (xe != null)
                 {
-                    mainsizeheight = Convert.ToInt32(xmlelement.InnerText);
+                    mainsizeheight = Convert.ToInt32(xe.InnerText);
                 }
-                xmlelement = xmlelement2["NormalWindowState"];
-                if (xmlelement != null)
+                xe = xegroup["NormalWindowState"];
+                if (xe != null)
                 {
-                    mainnormalwindowstate = (xmlelement.InnerText == "true");
+                    mainnormalwindowstate = (xe.InnerText == "true");
                 }
             }
-            xmlelement2 = musicplayersettings["ImageModeForm"];
-            if (xmlelement2 != null)
+            xegroup = musicplayersettings["ImageModeForm"];
+            if (xegroup != null)
             {
-                xmlelement = xmlelement2["LocationLeft"];
-                if (xmlelement != null)
+                xe = xegroup["LocationLeft"];
+                if (xe != null)
                 {
-                    imagemodelocationleft = Convert.ToInt32(xmlelement.InnerText);
+                    imagemodelocationleft = Convert.ToInt32(xe.InnerText);
                 }
-                xmlelement = xmlelement2["LocationTop"];
-                if (xmlelement != null)
+                xe = xegroup["LocationTop"];
+                if (xe != null)
                 {
-                    imagemodelocationtop = Convert.ToInt32(xmlelement.InnerText);
+                    imagemodelocationtop = Convert.ToInt32(xe.InnerText);
                 }
-                xmlelement = xmlelement2["SizeWidth"];
-                if (xmlelement != null)
+                xe = xegroup["SizeWidth"];
+                if (xe != null)
                 {
-                    imagemodesizewidth = Convert.ToInt32(xmlelement.InnerText);
+                    imagemodesizewidth = Convert.ToInt32(xe.InnerText);
                 }
-                xmlelement = xmlelement2["SizeHeight"];
-                if (xmlelement != null)
+                xe = xegroup["SizeHeight"];
+                if (xe != null)
                 {
-                    imagemodesizeheight = Convert.ToInt32(xmlelement.InnerText);
+                    imagemodesizeheight = Convert.ToInt32(xe.InnerText);
                 }
-                xmlelement = xmlelement2["Opacity"];
-                if (xmlelement != null)
+                xe = xegroup["Opacity"];
+                if (xe != null)
                 {
                     // The opacity is taken as stored, and its default is 90.
-                    imagemodeopacity = Convert.ToInt32(xmlelement.InnerText);
+                    imagemodeopacity = Convert.ToInt32(xe.InnerText);
                 }
             }
         }
@@ -353,11 +353,11 @@ namespace MusicPlayer
             musicplayersettings.AppendChild(Common.xmlstringelement(xml, "CoverFileName", coverfilename));
             // Font, MainForm and ImageModeForm are containers. They are created with empty text,
             // and their child elements are appended to the returned node.
-            XmlNode xmlelement = musicplayersettings.AppendChild(Common.xmlstringelement(xml, "Font", ""));
-            xmlelement.AppendChild(Common.xmlstringelement(xml, "Name", font.Name));
+            XmlNode xegroup = musicplayersettings.AppendChild(Common.xmlstringelement(xml, "Font", ""));
+            xegroup.AppendChild(Common.xmlstringelement(xml, "Name", font.Name));
             // font.Size.ToString() uses the current culture, matching the Convert.ToSingle call in
             // load(). For example, 8.25 may be written as "8,25".
-            xmlelement.AppendChild(Common.xmlstringelement(xml, "Size", font.Size.ToString()));
+            xegroup.AppendChild(Common.xmlstringelement(xml, "Size", font.Size.ToString()));
             musicplayersettings.AppendChild(Common.xmlstringelement(xml, "LoopInterval", loopinterval.ToString()));
             musicplayersettings.AppendChild(Common.xmlstringelement(xml, "MaximumDownloadSpeed", maximumdownloadspeed.ToString()));
             // Booleans go through Common.xmlboolelement. load() treats only the exact text "true"
@@ -369,18 +369,18 @@ namespace MusicPlayer
             musicplayersettings.AppendChild(Common.xmlboolelement(xml, "ImagesRandomOrder", imagesrandomorder));
             musicplayersettings.AppendChild(Common.xmlboolelement(xml, "PlayMusic", playmusic));
             musicplayersettings.AppendChild(Common.xmlboolelement(xml, "DisplayFileInfoOverlay", displayfileinfooverlay));
-            xmlelement = musicplayersettings.AppendChild(Common.xmlstringelement(xml, "MainForm", ""));
-            xmlelement.AppendChild(Common.xmlstringelement(xml, "LocationLeft", mainlocationleft.ToString()));
-            xmlelement.AppendChild(Common.xmlstringelement(xml, "LocationTop", mainlocationtop.ToString()));
-            xmlelement.AppendChild(Common.xmlstringelement(xml, "SizeWidth", mainsizewidth.ToString()));
-            xmlelement.AppendChild(Common.xmlstringelement(xml, "SizeHeight", mainsizeheight.ToString()));
-            xmlelement.AppendChild(Common.xmlboolelement(xml, "NormalWindowState", mainnormalwindowstate));
-            xmlelement = musicplayersettings.AppendChild(Common.xmlstringelement(xml, "ImageModeForm", ""));
-            xmlelement.AppendChild(Common.xmlstringelement(xml, "LocationLeft", imagemodelocationleft.ToString()));
-            xmlelement.AppendChild(Common.xmlstringelement(xml, "LocationTop", imagemodelocationtop.ToString()));
-            xmlelement.AppendChild(Common.xmlstringelement(xml, "SizeWidth", imagemodesizewidth.ToString()));
-            xmlelement.AppendChild(Common.xmlstringelement(xml, "SizeHeight", imagemodesizeheight.ToString()));
-            xmlelement.AppendChild(Common.xmlstringelement(xml, "Opacity", imagemodeopacity.ToString()));
+            xegroup = musicplayersettings.AppendChild(Common.xmlstringelement(xml, "MainForm", ""));
+            xegroup.AppendChild(Common.xmlstringelement(xml, "LocationLeft", mainlocationleft.ToString()));
+            xegroup.AppendChild(Common.xmlstringelement(xml, "LocationTop", mainlocationtop.ToString()));
+            xegroup.AppendChild(Common.xmlstringelement(xml, "SizeWidth", mainsizewidth.ToString()));
+            xegroup.AppendChild(Common.xmlstringelement(xml, "SizeHeight", mainsizeheight.ToString()));
+            xegroup.AppendChild(Common.xmlboolelement(xml, "NormalWindowState", mainnormalwindowstate));
+            xegroup = musicplayersettings.AppendChild(Common.xmlstringelement(xml, "ImageModeForm", ""));
+            xegroup.AppendChild(Common.xmlstringelement(xml, "LocationLeft", imagemodelocationleft.ToString()));
+            xegroup.AppendChild(Common.xmlstringelement(xml, "LocationTop", imagemodelocationtop.ToString()));
+            xegroup.AppendChild(Common.xmlstringelement(xml, "SizeWidth", imagemodesizewidth.ToString()));
+            xegroup.AppendChild(Common.xmlstringelement(xml, "SizeHeight", imagemodesizeheight.ToString()));
+            xegroup.AppendChild(Common.xmlstringelement(xml, "Opacity", imagemodeopacity.ToString()));
             // Save throws if fpath is empty or cannot be written, and in that case the file on
             // disk is left as it was before this call.
             xml.Save(fpath);
