@@ -29,7 +29,7 @@ namespace MusicPlayer
     public class BWobjectGetBrowseCovers
     {
         public ListViewItem lvi;
-        public string[] mfiles;
+        public string[] mfo;
         public Bitmap bitmap;
     }
 }

@@ -304,7 +304,7 @@ namespace MusicPlayer
             lv.TopItem = lv.Items[n];
         }
 
-        private void findinfiles()
+        private void findinplaylist()
         {
             string sfind = toolStripPlaylistTextBoxFind.Text.ToLower();
             if (sfind == "")
@@ -342,13 +342,13 @@ namespace MusicPlayer
 
         private void toolStripPlaylistButtonFind_Click(object sender, EventArgs e)
         {
-            findinfiles();
+            findinplaylist();
         }
 
         private void toolStripPlaylistTextBoxFind_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
-                findinfiles();
+                findinplaylist();
         }
 
         private void listBoxPlaylist_DoubleClick(object sender, EventArgs e)
@@ -1438,7 +1438,7 @@ namespace MusicPlayer
             displayplaylistcount();
         }
 
-        private void openfile(string fpath, MusicLocation mloc)
+        private void openplaylist(string fpath, MusicLocation mloc)
         {
             // An empty path means the user picks the playlist and its location in a dialog.
             if (fpath == "")
@@ -1487,7 +1487,7 @@ namespace MusicPlayer
 
         private void openPlaylistToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            openfile("", null);
+            openplaylist("", null);
         }
 
         private void saveplaylist(string fpath)

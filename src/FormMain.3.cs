@@ -451,7 +451,7 @@ namespace MusicPlayer
             Array.Copy(mfo, ts, 16);
             mfo = ts;
           }
-          tbw.mfiles = mfo;
+          tbw.mfo = mfo;
           Common.sbrowsecovers.Push(tbw);
           Common.brsbrowsecovers++;
           Common.checksbrowsecovers();
@@ -1263,9 +1263,9 @@ namespace MusicPlayer
         }
         BWobjectGetBrowseCovers tbw = Common.sbrowsecovers.Pop();
         List<Bitmap> lb = new List<Bitmap>();
-        for (int i = 0; i < tbw.mfiles.Length; i++)
+        for (int i = 0; i < tbw.mfo.Length; i++)
         {
-          MusicFolder folder = Common.library.findfolder(tbw.mfiles[i]);
+          MusicFolder folder = Common.library.findfolder(tbw.mfo[i]);
           Bitmap b = null;
           if (folder != null && folder.coverfile != "")
             b = loadthumb(folder.getabsolutepath(folder.coverfile), true);

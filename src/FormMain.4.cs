@@ -2010,8 +2010,8 @@ namespace MusicPlayer
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.helpProvider1.SetShowHelp(this, true);
             this.Text = "Music Player";
-            this.Shown += new System.EventHandler(this.FormMusicSelection_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMusicSelection_FormClosing);
+            this.Shown += new System.EventHandler(this.FormMain_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
             this.contextMenuStrip1.ResumeLayout(false);
             this.tabControlInfo.ResumeLayout(false);
             this.tabPagePlaylist.ResumeLayout(false);

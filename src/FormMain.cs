@@ -192,7 +192,7 @@ namespace MusicPlayer
 			string ext = System.IO.Path.GetExtension(fpath).ToLower();
 			if (ext == ".mpl")
 			{
-				this.openfile(fpath, null);
+				this.openplaylist(fpath, null);
 				return;
 			}
 			if (ext == ".mct")
@@ -221,7 +221,7 @@ namespace MusicPlayer
 		/// The command-line file is handled before loadlibrary runs. Only the first argument is
 		/// used.
 		/// </summary>
-		private void FormMusicSelection_Shown(object sender, EventArgs e)
+		private void FormMain_Shown(object sender, EventArgs e)
 		{
 			if (this.args.Length > 0)
 			{
@@ -235,7 +235,7 @@ namespace MusicPlayer
 		/// settings persist even if a later step fails. The Activities tab is selected so that
 		/// cancellation progress is visible.
 		/// </summary>
-		private void FormMusicSelection_FormClosing(object sender, FormClosingEventArgs e)
+		private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			this.getoptions(true);
 			Options.save();

@@ -25,7 +25,7 @@ namespace MusicPlayer
     /// <summary>
     /// The first location with a matching name wins. If none matches, mloc keeps its current value.
     /// </summary>
-    public void makelocationbyname(string locname)
+    public void setlocationbyname(string locname)
     {
       for (int i = 0; i < Options.locations.Count; i++)
       {

@@ -153,7 +153,7 @@ namespace MusicPlayer
             xp = xcat["Location"];
             if (xp != null)
             {
-              cat.makelocationbyname(xp.InnerText);
+              cat.setlocationbyname(xp.InnerText);
             }
             lcatalogs.Add(cat);
           }

@@ -47,7 +47,7 @@ namespace MusicPlayer.Tests
             TestApp.call(fm, "saveplaylist", mpl);
             TestApp.click(fm, "newPlaylistToolStripMenuItem_Click");
             Assert.Empty(items(fm, "listBoxPlaylist"));
-            TestApp.call(fm, "openfile", mpl, null);
+            TestApp.call(fm, "openplaylist", mpl, null);
             Assert.Equal(f, items(fm, "listBoxPlaylist").OrderBy(s => s));
             Assert.Equal(2, items(fm, "listBoxPlayLog").Length);
             TestApp.stop(fm);
