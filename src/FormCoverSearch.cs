@@ -332,7 +332,7 @@ namespace MusicPlayer
 			if(fpathcover=="") this.Text="Cover search";
 			else this.Text="Cover search - "+fpathcover;
 
-			//Search for saved keywords
+			//The first saved term becomes the keywords; nothing is searched yet
 
 			if(listBoxTerms.Items.Count==0) return;
 

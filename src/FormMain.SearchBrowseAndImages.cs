@@ -792,7 +792,7 @@ namespace MusicPlayer
     /// Searches the playlist from the end for the media, so with duplicates the last match wins; ix
     /// stays -1 and the source URL is returned when not found.
     /// </summary>
-    private string findfilepath(IWMPMedia3 m, ref int ix) // when duplica are in the playlist
+    private string findfilepath(IWMPMedia3 m, ref int ix) // when duplicates are in the playlist
     {
       ix = -1;
 
