@@ -464,7 +464,10 @@ namespace MusicPlayer
     /// </summary>
     private void linkLabelBrowse_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-      // Mono's LinkLabel fails on losing the focus once its focused link is gone, so it leaves first.
+      // Mono's LinkLabel keeps the index of the last pressed link and fails on losing the focus, and on the
+      // next press, once that index is past its links. Tabbing in from the list view, while all links are
+      // still there, sets it to the first link, which every click but Start keeps; then the focus leaves.
+      panelBrowse.SelectNextControl(listViewBrowse, true, true, false, false);
       listViewBrowse.Focus();
       objbrowselist = e.Link.LinkData;
       linkbrowse = e.Link;

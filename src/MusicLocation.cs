@@ -109,11 +109,16 @@ namespace MusicPlayer
                     {
                         c.password = x.InnerText;
                     }
-                    // The settings file keeps the password encrypted for the current user.
+                    // The settings file keeps the password encrypted for the current user; one that this user's key
+                    // can't decrypt is left empty, as when the credential has no password.
                     x = xen["ProtectedPassword"];
                     if (x != null)
                     {
-                        c.password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(x.InnerText), null, DataProtectionScope.CurrentUser));
+                        try
+                        {
+                            c.password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(x.InnerText), null, DataProtectionScope.CurrentUser));
+                        }
+                        catch (CryptographicException) { }
                     }
                     credentials.Add(c);
                 }

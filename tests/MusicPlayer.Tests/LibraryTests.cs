@@ -237,6 +237,19 @@ namespace MusicPlayer.Tests
             fm = TestApp.open();
             using (Stream s = Common.getfile(url + "music/a.mp3"))
                 Assert.NotNull(s);
+            TestApp.stop(fm);
+
+            // A password that this user's key can't decrypt, as another user's, is read as empty and the start goes on.
+            string fs = Path.Combine(TestApp.dir, "settings.xml");
+            XmlDocument xs = new XmlDocument();
+            xs.Load(fs);
+            xs.SelectSingleNode("//ProtectedPassword").InnerText = Convert.ToBase64String(new byte[64]);
+            xs.Save(fs);
+            typeof(Options).TypeInitializer.Invoke(null, null);
+            fm = TestApp.open();
+            Assert.Equal(new[] { "Net", "u", "" }, new[] { Options.locations[0].name, Options.locations[0].credentials[0].username,
+                Options.locations[0].credentials[0].password });
+            Assert.Null(Common.getfile(url + "music/a.mp3"));
             hl.Close();
             TestApp.stop(fm);
         }

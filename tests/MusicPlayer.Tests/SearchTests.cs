@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -50,19 +52,48 @@ namespace MusicPlayer.Tests
             TestApp.stop(fm);
         }
 
+        // Presses and lets go the left button on a link, as the window system hands the two messages to the label.
+        static void press(LinkLabel ll, LinkLabel.Link link)
+        {
+            int y = ll.Height / 2, x = Enumerable.Range(0, ll.Width).First(i => TestApp.call(ll, "PointInLink", i, y) == link);
+            foreach (int msg in new[] { 0x201, 0x202 })
+                try
+                {
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(ll, new object[] { Message.Create(ll.Handle, msg, (IntPtr)1, (IntPtr)(y << 16 | x)) });
+                }
+                catch (TargetInvocationException e)
+                {
+                    throw e.InnerException;
+                }
+        }
+
         [Fact]
         public void BrowseGroupsByTagsInListAndTree()
         {
             FormMain fm = PlaylistTests.library(out string[] f, 1, 1, 1);
             PlaylistTests.tab(fm, "tabPageBrowse");
+            ListView lv = TestApp.get<ListView>(fm, "listViewBrowse");
+            LinkLabel ll = TestApp.get<LinkLabel>(fm, "linkLabelBrowse");
+            // With the mouse, a middle link of the breadcrumb and then Start each show their level.
+            TestApp.get<ToolStripComboBox>(fm, "toolStripBrowseComboBoxQuery").Text = "WM/Genre AND WM/AlbumArtist AND WM/AlbumTitle";
+            TestApp.click(fm, "toolStripBrowseButtonGroupBy_Click");
+            lv.Items[1].Selected = true;
+            TestApp.click(fm, "listViewBrowse_DoubleClick");
+            lv.Items[0].Selected = true;
+            TestApp.click(fm, "listViewBrowse_DoubleClick");
+            Assert.Equal("Start \\ Rock (2) \\ X (2)", ll.Text);
+            press(ll, ll.Links[1]);
+            Assert.Equal("X (2)", lv.Items[0].Text);
+            press(ll, ll.Links[0]);
+            Assert.Equal(new[] { "Jazz (1)", "Rock (2)" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text));
+
             TestApp.get<ToolStripComboBox>(fm, "toolStripBrowseComboBoxQuery").Text = "WM/AlbumArtist AND WM/AlbumTitle";
             TestApp.click(fm, "toolStripBrowseButtonGroupBy_Click");
-            ListView lv = TestApp.get<ListView>(fm, "listViewBrowse");
             Assert.Equal(new[] { "X (2)", "Y (1)" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text));
             lv.Items[0].Selected = true;
             TestApp.click(fm, "listViewBrowse_DoubleClick");
             Assert.Equal("One (2)", lv.Items[0].Text);
-            LinkLabel ll = TestApp.get<LinkLabel>(fm, "linkLabelBrowse");
             ll.Focus();
             TestApp.call(fm, "linkLabelBrowse_LinkClicked", ll, new LinkLabelLinkClickedEventArgs(ll.Links[0]));
             lv.Focus();
